@@ -224,7 +224,7 @@ public partial class Course : MonoBehaviour
 		}
 		// 小エフェクト
 		for( int i=0; i<effect.num; i++ ) {
-			if( effect.type[i] == Effect.Type.Info ) {
+			if( effect.type[i] == Effect.Type.Board ) {
 				int tp = 0;
 				// States other than the three listed keep prefab 0.
 				switch( effect.EffectStates[i] )

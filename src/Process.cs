@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public abstract class Process : MonoBehaviour {
+	
+	void Update () {
+		Proc();
+	}
+	
+	protected abstract void Proc();
+}
