@@ -63,6 +63,11 @@ public static class Record {
 		File.WriteAllLines(FilePath(), lines);
 	}
 	
+	// The values of one group, by its tag and M T D.
+	static int[] Values (string tag, int mode, int title, int density) {
+		return data[tag+" "+mode+" "+title+" "+density];
+	}
+	
 	public static int Resolution () {
 		return data["resolution"][0];
 	}
@@ -76,25 +81,25 @@ public static class Record {
 	}
 	
 	public static int[,] Result (int mode, int title, int density) {
-		int[] v = data["result "+mode+" "+title+" "+density];
+		int[] v = Values("result", mode, title, density);
 		int[,] r = new int[7,5];
 		for (int i=0;i<35;i++) r[i/5, i%5] = v[i];
 		return r;
 	}
 	
 	public static int Progress (int mode, int title, int density) {
-		return data["progress "+mode+" "+title+" "+density][0];
+		return Values("progress", mode, title, density)[0];
 	}
 	
 	public static int[] ProgressCourse (int mode, int title, int density) {
-		return (int[])data["course "+mode+" "+title+" "+density].Clone();
+		return (int[])Values("course", mode, title, density).Clone();
 	}
 	
 	public static bool[] AvailableMachine (int mode, int title, int density) {
-		return System.Array.ConvertAll(data["machine "+mode+" "+title+" "+density], v => v == 1);
+		return System.Array.ConvertAll(Values("machine", mode, title, density), v => v == 1);
 	}
 	
 	public static bool[] AvailableStage (int mode, int title, int density) {
-		return System.Array.ConvertAll(data["stage "+mode+" "+title+" "+density], v => v == 1);
+		return System.Array.ConvertAll(Values("stage", mode, title, density), v => v == 1);
 	}
 }
