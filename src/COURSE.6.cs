@@ -489,7 +489,7 @@ public partial class Course : MonoBehaviour
 		this.InputType(18, Course.RoadType.WallVariant2);
 		this.InputLand(18, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
 		this.InputType(19, Course.RoadType.WallVariant1);
-		this.InputLand(19, 18f, 18f, 0f, 0f, 0.3f, 0.1f);
+		this.InputLand(19, 18f, 10f, 0f, 0f, 0.3f, 0.1f);
 		this.ScaleWidth(this.width1, 1.28f, NUM_POINT);
 		this.ScaleWidth(this.width2, 1.28f, NUM_POINT);
 		this.DefineLength();

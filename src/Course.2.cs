@@ -320,7 +320,7 @@ public partial class Course : MonoBehaviour {
 		InputLand ( 18, 15.0f, 18.0f, 0.0f, 0.0f, 0.0f, 0.0f);
 		InputType ( 19, Course.RoadType.WallVariant2);
 		InputLand ( 19, 18.0f, 18.0f, 0.0f, 0.0f, 0.0f, 0.0f);
-		InputType ( 20, Course.RoadType.WallVariant1);
+		InputType ( 20, Course.RoadType.WallVariant2);
 		InputLand ( 20, 18.0f, 18.0f, 0.0f, 0.0f, 0.0f, 0.0f);
 
 		// コースの幅を広げる

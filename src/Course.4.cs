@@ -147,7 +147,7 @@ public partial class Course : MonoBehaviour {
 		basis_tim = CalcBasisTim(6159, 5240);
 	}
 	private void CourseDef231 () {
-		PointCount = DEFAULT_BLD;
+		PointCount = 24;
 		TrackPoint.SetLimit(PointCount);
 		point[0] = Vec3.Set(9.0f, 0.0f, 0.0f);					// 0
 		point[1] = Vec3.Set(6.0f, 0.0f, 0.0f);					// 1

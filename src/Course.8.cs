@@ -374,7 +374,7 @@ public partial class Course : MonoBehaviour
 		angk[12] = 20f;
 		angk[13] = -40f;
 		angk[14] = 60f;
-		angk[13] = 20f;
+		angk[13] = -40f;
 		angk[15] = -40f;
 		angk[16] = 30f;
 		angk[17] = 0f;

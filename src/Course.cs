@@ -1034,7 +1034,7 @@ public partial class Course : MonoBehaviour
         angk[12] = -60f;
         angk[13] = -20f;
         angk[14] = 30f;
-        angk[13] = 10f;
+        angk[13] = -20f;
         angk[15] = -5f;
         angk[16] = 15f;
         angk[17] = 0f;

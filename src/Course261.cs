@@ -515,9 +515,7 @@ public partial class Course : MonoBehaviour {
 		// コースの形状( 特殊分 )
 		
 		InputType(19, RoadType.WallVariant2 );	InputLand(19, 15.0f, 15.0f,  0.0f,  7.0f , 0.2f , 0.2f   );	// 0 と同じ
-		// The other closing entries copy point 0 or 1 exactly, but this one uses WallVariant1
-		// while point 1 is R_SIDE.
-		InputType(20, RoadType.WallVariant1 );	InputLand(20, 20.0f, 20.0f,  0.0f,  0.0f ,  0.4f ,  0.4f   );
+		InputType(20, RoadType.R_SIDE );	InputLand(20, 20.0f, 20.0f,  0.0f,  0.0f ,  0.4f ,  0.4f   );
 
 		ScaleWidth  ( width1,     1.28f, NUM_POINT );
 		ScaleWidth  ( width2,     1.28f, NUM_POINT );

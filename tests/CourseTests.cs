@@ -66,6 +66,17 @@ public class CourseTests
     }
 
     [Fact]
+    public void TheRoadBanksAsItsPointsSay()
+    {
+        // CourseDef255 banks point 13 by -40 between 20 and 60; halfway along segment 12 the blend
+        // gives 0.75 * -40 + 0.125 * (20 + 60) = -20 degrees.
+        Course c = Build(4, 4);
+        TrackPoint p = TrackPoint.Set(12.5f, 0f, 0f);
+        Vec3 side = c.GetMatrixT(p).TransRev(c.GetMatrix(p).ColumnX);
+        Assert.Equal(-20f * 0.017444445f, System.MathF.Atan2(-side.y, side.x), 3);
+    }
+
+    [Fact]
     public void StartRivalAndBasisTimesComeFromTheBuiltCourse()
     {
         Course c = Build(0, 0);
