@@ -35,7 +35,7 @@ public partial class Course : MonoBehaviour {
 		// The two scales combine to (127.5, 51, -127.5). The negative Z mirrors the layout front
 		// to back. Point 3 (1, 2, 7.5) ends at (127.5, 107, -956.25) once 5 is added to Y.
 		ScaleVector (point, Vec3.Set (170.0f,  68.0f, -170.0f), NUM_POINT);
-		ScaleVector (point, Vec3.Set ( 0.75f, 0.75f,    0.75f), NUM_POINT);
+		ScaleVector (point, Vec3.Set (COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
 		AddVector (point, Vec3.Set (0.0f, 5.0f, 0.0f), NUM_POINT);
 		CalcCenter ();
 		DefineSvec (point, slpot, NUM_POINT);
@@ -237,7 +237,7 @@ public partial class Course : MonoBehaviour {
 		// The combined scale is (75, 24, 75), and then Y is raised by 30. Point 10 (8, 6, 2)
 		// becomes (600, 174, 150).
 		ScaleVector (point, Vec3.Set (100.0f,  32.0f, 100.0f), NUM_POINT);
-		ScaleVector (point, Vec3.Set ( 0.75f, 0.75f,   0.75f), NUM_POINT);
+		ScaleVector (point, Vec3.Set (COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
 		AddVector (point, Vec3.Set (0.0f, 30.0f, 0.0f), NUM_POINT);
 		CalcCenter ();
 		DefineSvec (point, slpot, NUM_POINT);
@@ -452,7 +452,7 @@ public partial class Course : MonoBehaviour {
 		// The combined scale is (84, 43.5, 84), and then Y is raised by 10. Point 11 (20, 2, 4)
 		// becomes (1680, 97, 336).
 		ScaleVector (point, Vec3.Set (112.0f,  58.0f, 112.0f), NUM_POINT);
-		ScaleVector (point, Vec3.Set ( 0.75f, 0.75f,   0.75f), NUM_POINT);
+		ScaleVector (point, Vec3.Set (COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
 		AddVector (point, Vec3.Set (0.0f, 10.0f, 0.0f), NUM_POINT);
 		CalcCenter ();
 		DefineSvec (point, slpot, NUM_POINT);

@@ -30,7 +30,7 @@ public partial class Course : MonoBehaviour{
 		// Two scale passes, then a lift: point[1] (3,0,4) becomes (516,0,688), then (387,0,516),
 		// then (387,15,516).
 		ScaleVector(point, Vec3.Set(172,30,172), NUM_POINT);
-		ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+		ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
 		AddVector(  point, Vec3.Set(0,15,0), NUM_POINT);
 		// Runs after the scales and the offset so the centre comes from final coordinates;
 		// DefineSvec also reads the finished points.
@@ -224,7 +224,7 @@ public partial class Course : MonoBehaviour{
 		point[19] = Vec3.Set( 3,3,-5);
 		// point[1] (3,3,-5) becomes (360,182.5,600) after both scales and the Y lift of 25.
 		ScaleVector(point, Vec3.Set(160,70,-160), NUM_POINT);
-		ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+		ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
 		AddVector(  point, Vec3.Set(0,25,0), NUM_POINT);
 		CalcCenter();
 		DefineSvec(point,slpot,NUM_POINT);
@@ -410,7 +410,7 @@ public partial class Course : MonoBehaviour{
 		point[19] = Vec3.Set(-4, 8,-5);
 		// point[4] (6,9,10) becomes (405,420,-675) after both scales and the Y lift of 15.
 		ScaleVector(point, Vec3.Set(90,60,-90), NUM_POINT);
-		ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+		ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
 		AddVector(  point, Vec3.Set(0,15,0), NUM_POINT);
 		CalcCenter();
 		DefineSvec(point,slpot,NUM_POINT);

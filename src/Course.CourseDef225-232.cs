@@ -68,8 +68,8 @@ public partial class Course : MonoBehaviour {
 		AutoCourseTexture(PointCount, texnum);
 		// Entries run to 20, one per point including the two repeated ones.
 		InputType(0, RoadType.WallVariant2); InputLand(0, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
-		InputType(1, RoadType.WallVariant1); InputLand(1, 18.0f, 10.0f, 0.0f, 0.0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
-		InputType(2, RoadType.WallVariant1); InputLand(2, 10.0f, 18.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, 0.3f);
+		InputType(1, RoadType.WallVariant1); InputLand(1, 18.0f, 10.0f, 0.0f, 0.0f, 0.3f, 0.2f);
+		InputType(2, RoadType.WallVariant1); InputLand(2, 10.0f, 18.0f, 0.0f, 0.0f, 0.2f, 0.3f);
 		InputType(3, RoadType.R_TUNN); InputLand(3, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
 		InputType(4, RoadType.WallVariant2); InputLand(4, 20.0f, 20.0f, -7.0f, 0.0f, 0.4f, 0.4f);
 		InputType(5, RoadType.WallVariant2); InputLand(5, 20.0f, 20.0f, 0.0f, 7.0f, 0.4f, 0.4f);
@@ -87,7 +87,7 @@ public partial class Course : MonoBehaviour {
 		InputType(17, RoadType.WallVariant1); InputLand(17, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
 		InputType(18, RoadType.WallVariant2); InputLand(18, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
 		InputType(19, RoadType.WallVariant2); InputLand(19, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
-		InputType(20, RoadType.WallVariant2); InputLand(20, 18.0f, 10.0f, 0.0f, 0.0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+		InputType(20, RoadType.WallVariant2); InputLand(20, 18.0f, 10.0f, 0.0f, 0.0f, 0.3f, 0.2f);
 		// Runs after every InputLand entry, so all of them get the 1.28 factor. A width of 18
 		// becomes 23.04.
 		ScaleWidth(width1, 1.28f, NUM_POINT);
@@ -216,10 +216,10 @@ public partial class Course : MonoBehaviour {
 		AddAngle(angk, 0.0f, NUM_POINT);
 		DefineSang(angk, angs, NUM_POINT);
 		AutoCourseTexture(PointCount, texnum);
-		InputType(0, RoadType.WallVariant1); InputLand(0, 18.0f, 18.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
-		InputType(1, RoadType.WallVariant1); InputLand(1, 18.0f, 12.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
-		InputType(2, RoadType.WallVariant1); InputLand(2, 12.0f, 18.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
-		InputType(3, RoadType.WallVariant1); InputLand(3, 18.0f, 12.0f, 0.0f, 5.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
+		InputType(0, RoadType.WallVariant1); InputLand(0, 18.0f, 18.0f, 0.0f, 0.0f, 0.2f, 0.2f);
+		InputType(1, RoadType.WallVariant1); InputLand(1, 18.0f, 12.0f, 0.0f, 0.0f, 0.2f, 0.2f);
+		InputType(2, RoadType.WallVariant1); InputLand(2, 12.0f, 18.0f, 0.0f, 0.0f, 0.2f, 0.2f);
+		InputType(3, RoadType.WallVariant1); InputLand(3, 18.0f, 12.0f, 0.0f, 5.0f, 0.2f, 0.2f);
 		InputType(4, RoadType.WallVariant1); InputLand(4, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
 		InputType(5, RoadType.R_TUNN); InputLand(5, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
 		InputType(6, RoadType.R_TUNN); InputLand(6, 18.0f, 18.0f, 0.0f, 0.0f, 0.3f, 0.3f);
@@ -239,9 +239,9 @@ public partial class Course : MonoBehaviour {
 		InputType(20, RoadType.WallVariant2); InputLand(20, 18.0f, 18.0f, 0.0f, 0.0f, 0.5f, 0.5f);
 		InputType(21, RoadType.WallVariant2); InputLand(21, 18.0f, 18.0f, 0.0f, 0.0f, 0.5f, 0.5f);
 		InputType(22, RoadType.R_FLAT); InputLand(22, 18.0f, 12.0f, 0.0f, 8.0f, 0.5f, 0.5f);
-		InputType(23, RoadType.WallVariant2); InputLand(23, 18.0f, 18.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
-		InputType(24, RoadType.WallVariant2); InputLand(24, 18.0f, 18.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
-		InputType(25, RoadType.WallVariant2); InputLand(25, 18.0f, 12.0f, 0.0f, 0.0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
+		InputType(23, RoadType.WallVariant2); InputLand(23, 18.0f, 18.0f, 0.0f, 0.0f, 0.2f, 0.2f);
+		InputType(24, RoadType.WallVariant2); InputLand(24, 18.0f, 18.0f, 0.0f, 0.0f, 0.2f, 0.2f);
+		InputType(25, RoadType.WallVariant2); InputLand(25, 18.0f, 12.0f, 0.0f, 0.0f, 0.2f, 0.2f);
 		ScaleWidth(width1, 1.28f, NUM_POINT);
 		ScaleWidth(width2, 1.28f, NUM_POINT);
 		DefineLength();
@@ -402,17 +402,17 @@ public partial class Course : MonoBehaviour {
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(5.1f, 0.5f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(7.2f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(7.2f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(8.6f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(8.6f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(8.9f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(8.9f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(9.4f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(9.4f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(9.6f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(9.6f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(9.8f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(9.8f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(10.95f, 0.5f, Effect.Position.Center, Effect.State.Level2);
 		effect.Param(18, 80, Effect.JmpVec);

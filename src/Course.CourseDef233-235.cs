@@ -128,9 +128,9 @@ public partial class Course : MonoBehaviour
         // which is R_NONE with zero for its last two land values.
         this.effect.Build(8.95f, 1f, Effect.Position.Center, Effect.State.Level2);
         this.effect.Param(18, 80, Effect.JmpVec * 1.2f);
-        this.effect.Build(10.3f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+        this.effect.Build(10.3f, 0.8f, Effect.Position.Center, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);
-        this.effect.Build(10.7f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+        this.effect.Build(10.7f, 0.8f, Effect.Position.Center, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);
         this.effect.Build(17.5f, 0.6f, Effect.Position.Center, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);
@@ -151,7 +151,7 @@ public partial class Course : MonoBehaviour
         // the first run in ascending order, all below PointCount.
         int gateCount = 10;
         float[] gatePositions = new float[]{
-            LAND_SCALE, 1.6f, 2.4f, 3.5f, 9.3f, 9.8f, 10.9f, 11.5f, 12.8f, 17.2f
+            0.8f, 1.6f, 2.4f, 3.5f, 9.3f, 9.8f, 10.9f, 11.5f, 12.8f, 17.2f
         };
         int[] gateTypes = new int[]{2, 2, 2, 1, 2, 2, 0, 0, 1, 2};
         Auto_Gate(gateCount, gatePositions, gateTypes);
@@ -234,9 +234,9 @@ public partial class Course : MonoBehaviour
         InputType(5, Course.RoadType.WallVariant2);
         InputLand(5, 18f, 10f, 0f, 5f, 0.3f, 0.1f);
         InputType(6, Course.RoadType.WallVariant2);
-        InputLand(6, 18f, 12f, 0f, 0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+        InputLand(6, 18f, 12f, 0f, 0f, 0.3f, 0.2f);
         InputType(7, Course.RoadType.WallVariant2);
-        InputLand(7, 12f, 6f, 0f, 5f, MODEL_TUNNEL_ROOF_SCALE, 0.1f);
+        InputLand(7, 12f, 6f, 0f, 5f, 0.2f, 0.1f);
         InputType(8, Course.RoadType.WallVariant3);
         InputLand(8, 18f, 12f, 0f, 0f, 0.4f, 0.4f);
         InputType(9, Course.RoadType.WallVariant3);
@@ -390,9 +390,9 @@ public partial class Course : MonoBehaviour
         InputType(0, Course.RoadType.WallVariant2);
         InputLand(0, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
         InputType(1, Course.RoadType.WallVariant1);
-        InputLand(1, 18f, 12f, 0f, 0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+        InputLand(1, 18f, 12f, 0f, 0f, 0.3f, 0.2f);
         InputType(2, Course.RoadType.R_TUNN);
-        InputLand(2, 12f, 18f, 0f, 0f, MODEL_TUNNEL_ROOF_SCALE, 0.3f);
+        InputLand(2, 12f, 18f, 0f, 0f, 0.2f, 0.3f);
         InputType(3, Course.RoadType.WallVariant1);
         InputLand(3, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
         // Each R_RAIL entry in these courses has zero for its last two land values and nonzero
@@ -402,9 +402,9 @@ public partial class Course : MonoBehaviour
         InputType(5, Course.RoadType.R_RAIL);
         InputLand(5, 18f, 10f, -5f, 10f, 0f, 0f);
         InputType(6, Course.RoadType.WallVariant1);
-        InputLand(6, 18f, 18f, 0f, 0f, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
+        InputLand(6, 18f, 18f, 0f, 0f, 0.2f, 0.2f);
         InputType(7, Course.RoadType.WallVariant1);
-        InputLand(7, 18f, 22f, 0f, 0f, MODEL_TUNNEL_ROOF_SCALE, 0.4f);
+        InputLand(7, 18f, 22f, 0f, 0f, 0.2f, 0.4f);
         InputType(8, Course.RoadType.WallVariant1);
         InputLand(8, 22f, 15f, 0f, 0f, 0.4f, 0.3f);
         InputType(9, Course.RoadType.R_RAIL);
@@ -438,8 +438,8 @@ public partial class Course : MonoBehaviour
         // Entry 23 repeats the type and land settings of entry 0.
         InputType(23, Course.RoadType.WallVariant2);
         InputLand(23, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
-        InputType(DEFAULT_BLD, Course.RoadType.WallVariant1);
-        InputLand(DEFAULT_BLD, 18f, 12f, 0f, 0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+        InputType(24, Course.RoadType.WallVariant1);
+        InputLand(24, 18f, 12f, 0f, 0f, 0.3f, 0.2f);
         // Runs after every InputLand, so a width of 22 becomes 28.16.
         ScaleWidth(this.width1, 1.28f, NUM_POINT);
         ScaleWidth(this.width2, 1.28f, NUM_POINT);
@@ -461,7 +461,7 @@ public partial class Course : MonoBehaviour
         this.effect.Build(15.9f, 0.7f, Effect.Position.Center, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);
         // This Level2 entry uses the jump vector unscaled, as does the one at 3.5.
-        this.effect.Build(19f, LAND_SCALE, Effect.Position.Center, Effect.State.Level2);
+        this.effect.Build(19f, 0.8f, Effect.Position.Center, Effect.State.Level2);
         this.effect.Param(18, 80, Effect.JmpVec);
         this.effect.Build(21.1f, 0.4f, Effect.Position.Right, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);

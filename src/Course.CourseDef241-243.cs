@@ -41,7 +41,7 @@ public partial class Course : MonoBehaviour
 		// becomes (1580, 40, 790), then 0.75 gives (1185, 30, 592.5), then the offset gives (1185,
 		// 40, 592.5).
 		this.ScaleVector(this.point, Vec3.Set(158f, 20f, -158f), NUM_POINT);
-		this.ScaleVector(this.point, Vec3.Set(0.75f, 0.75f, 0.75f), NUM_POINT);
+		this.ScaleVector(this.point, Vec3.Set(COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
 		// The offset is added after both scales, so it stays 10 units and is not scaled with the
 		// layout.
 		this.AddVector(this.point, Vec3.Set(0f, 10f, 0f), NUM_POINT);
@@ -246,7 +246,7 @@ public partial class Course : MonoBehaviour
 		// then the offset gives (-165, 5, -577.5). Y is scaled by 60 here, against 20 in the other
 		// two courses.
 		this.ScaleVector(this.point, Vec3.Set(110f, 60f, 110f), NUM_POINT);
-		this.ScaleVector(this.point, Vec3.Set(0.75f, 0.75f, 0.75f), NUM_POINT);
+		this.ScaleVector(this.point, Vec3.Set(COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
 		this.AddVector(this.point, Vec3.Set(0f, 5f, 0f), NUM_POINT);
 		this.CalcCenter();
 		this.DefineSvec(this.point, this.slpot, NUM_POINT);
@@ -421,7 +421,7 @@ public partial class Course : MonoBehaviour
 		// Worked point 0: (2, 0, -1) becomes (170, 0, -85), then 0.75 gives (127.5, 0, -63.75),
 		// then the offset gives (127.5, 25, -63.75).
 		this.ScaleVector(this.point, Vec3.Set(85f, 20f, 85f), NUM_POINT);
-		this.ScaleVector(this.point, Vec3.Set(0.75f, 0.75f, 0.75f), NUM_POINT);
+		this.ScaleVector(this.point, Vec3.Set(COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
 		this.AddVector(this.point, Vec3.Set(0f, 25f, 0f), NUM_POINT);
 		this.CalcCenter();
 		this.DefineSvec(this.point, this.slpot, NUM_POINT);

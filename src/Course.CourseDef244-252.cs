@@ -86,7 +86,7 @@ public partial class Course : MonoBehaviour
         InputType(4, RoadType.R_TUNN);
         InputLand(4, 15, 15, 0, 4, 0.3f, 0.3f);
         InputType(5, RoadType.WallVariant2);
-        InputLand(5, 18, 6, 0, 4, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+        InputLand(5, 18, 6, 0, 4, 0.3f, 0.2f);
         InputType(6, RoadType.R_NONE);
         InputLand(6, 12, 12, 0, 5, 0, 0);
         InputType(7, RoadType.R_RAIL);
@@ -155,7 +155,7 @@ public partial class Course : MonoBehaviour
         effect.Build( 15.4f,0.4f, Effect.Position.Center, Effect.State.Level2);
         effect.Param(18, 80, Effect.JmpVec);
 
-        TrackPoint pt = TrackPoint.Set(6, MODEL_CAP_TEXTURE_SCALE, 0, 18);
+        TrackPoint pt = TrackPoint.Set(6, 0.15f, 0, 18);
         Vec3 sz = Vec3.Set(25, 10, 2);
         effect.Build(pt, sz, Effect.State.Spec);
         // This Param's TrackPoint sits at 6.9, 0.9 further along than the zone built at 6.
@@ -268,10 +268,10 @@ public partial class Course : MonoBehaviour
         InputLand(0,18,18,0,0, 0.3f, 0.3f);
 
         InputType(1,RoadType.WallVariant2);
-        InputLand(1,18,18,0,0, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+        InputLand(1,18,18,0,0, 0.3f, 0.2f);
 
         InputType(2,RoadType.WallVariant2);
-        InputLand(2,18,18,0,0, MODEL_TUNNEL_ROOF_SCALE, 0.3f);
+        InputLand(2,18,18,0,0, 0.2f, 0.3f);
 
         InputType(3,RoadType.R_TUNN);
         InputLand(3,18,18,0,10, 0.3f, 0.3f);
@@ -316,7 +316,7 @@ public partial class Course : MonoBehaviour
         InputLand(16,18,18, 0,0, 0.3f, 0.3f);
 
         InputType(17,RoadType.WallVariant2);
-        InputLand(17,18,18,0,0, MODEL_TUNNEL_ROOF_SCALE, 0.3f);
+        InputLand(17,18,18,0,0, 0.2f, 0.3f);
 
         ScaleWidth(width1, 1.28f, NUM_POINT);
         ScaleWidth(width2, 1.28f, NUM_POINT);
@@ -469,7 +469,7 @@ public partial class Course : MonoBehaviour
         InputType(13,RoadType.WallVariant2);
         InputLand(13,18,18,-1,0, 0.4f, 0.4f);
         InputType(14,RoadType.R_TUNN);
-        InputLand(14,15,12,-4,0, MODEL_TUNNEL_ROOF_SCALE, MODEL_TUNNEL_ROOF_SCALE);
+        InputLand(14,15,12,-4,0, 0.2f, 0.2f);
         InputType(15,RoadType.WallVariant2);
         InputLand(15,20,8,0,0, 0.5f, 0);
         InputType(16,RoadType.R_NONE);

@@ -39,7 +39,7 @@ public partial class Course : MonoBehaviour
 		// The last real point is followed by copies of point[0] and point[1], so the closing
 		// segment wraps onto the start. The angle and land entries below use the same two copies.
 		point[23] = Vec3.Set(9f, 0f, 13f);
-		point[DEFAULT_BLD] = Vec3.Set(3f, 0f, 13f);
+		point[24] = Vec3.Set(3f, 0f, 13f);
 		// The per-axis scale comes first, then COURSE_SCALE, then the lift. For example, point[13]
 		// (8, 6, 0) becomes (640, 180, 0), is multiplied by COURSE_SCALE, and then gains 20 in y.
 		// The lift comes last so that COURSE_SCALE does not multiply it.
@@ -73,7 +73,7 @@ public partial class Course : MonoBehaviour
 		angk[21] = -90f;
 		angk[22] = -180f;
 		angk[23] = 0f;
-		angk[DEFAULT_BLD] = 0f;
+		angk[24] = 0f;
 		// Banking is entered in degrees and the factor is 3.14/180, so -150 becomes about -2.617.
 		ScaleAngle(angk, 0.017444445f, NUM_POINT);
 		AddAngle(angk, 0f, NUM_POINT);
@@ -128,8 +128,8 @@ public partial class Course : MonoBehaviour
 		InputLand(22, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
 		InputType(23, Course.RoadType.WallVariant2);
 		InputLand(23, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
-		InputType(DEFAULT_BLD, Course.RoadType.WallVariant2);
-		InputLand(DEFAULT_BLD, 18f, 15f, 0f, 0f, 0.3f, 0.3f);
+		InputType(24, Course.RoadType.WallVariant2);
+		InputLand(24, 18f, 15f, 0f, 0f, 0.3f, 0.3f);
 		// This runs after every InputLand, so each width gets the factor exactly once: 18 becomes
 		// 23.04 and 12 becomes 15.36.
 		ScaleWidth(width1, 1.28f, NUM_POINT);
@@ -142,7 +142,7 @@ public partial class Course : MonoBehaviour
 		effect.Clear();
 		// Each Build is paired with the Param call right after it. Positions count along the
 		// points and stay below PointCount.
-		effect.Build(0.5f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(0.5f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(1f, 0.6f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
@@ -154,11 +154,11 @@ public partial class Course : MonoBehaviour
 		// SpdVec.
 		effect.Build(10.7f, 0.6f, Effect.Position.Center, Effect.State.Level2);
 		effect.Param(18, 80, Effect.JmpVec);
-		effect.Build(11.95f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(11.95f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(14.3f, 0.5f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(18.5f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(18.5f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(19.5f, 0.6f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
@@ -242,19 +242,19 @@ public partial class Course : MonoBehaviour
 		InputType(0, Course.RoadType.WallVariant2);
 		InputLand(0, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
 		InputType(1, Course.RoadType.R_FLAT);
-		InputLand(1, 18f, 10f, 0f, 0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+		InputLand(1, 18f, 10f, 0f, 0f, 0.3f, 0.2f);
 		InputType(2, Course.RoadType.R_FLAT);
-		InputLand(2, 10f, 18f, 0f, 0f, MODEL_TUNNEL_ROOF_SCALE, 0.3f);
+		InputLand(2, 10f, 18f, 0f, 0f, 0.2f, 0.3f);
 		InputType(3, Course.RoadType.R_TUNN);
 		InputLand(3, 18f, 18f, 0f, 5f, 0.3f, 0.3f);
 		InputType(4, Course.RoadType.WallVariant2);
 		InputLand(4, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
 		InputType(5, Course.RoadType.WallVariant2);
-		InputLand(5, 18f, 10f, 0f, 5f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+		InputLand(5, 18f, 10f, 0f, 5f, 0.3f, 0.2f);
 		InputType(6, Course.RoadType.WallVariant1);
-		InputLand(6, 18f, 12f, 0f, 0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+		InputLand(6, 18f, 12f, 0f, 0f, 0.3f, 0.2f);
 		InputType(7, Course.RoadType.WallVariant1);
-		InputLand(7, 12f, 18f, 0f, 0f, MODEL_TUNNEL_ROOF_SCALE, 0.1f);
+		InputLand(7, 12f, 18f, 0f, 0f, 0.2f, 0.1f);
 		// Segment 8 is the only R_NONE segment here, with zero for the last two values. The Level2
 		// pad at 7.95 sits just before it.
 		InputType(8, Course.RoadType.R_NONE);
@@ -276,7 +276,7 @@ public partial class Course : MonoBehaviour
 		InputType(16, Course.RoadType.WallVariant2);
 		InputLand(16, 18f, 18f, 0f, 0f, 0.3f, 0.3f);
 		InputType(17, Course.RoadType.R_FLAT);
-		InputLand(17, 18f, 10f, 0f, 0f, 0.3f, MODEL_TUNNEL_ROOF_SCALE);
+		InputLand(17, 18f, 10f, 0f, 0f, 0.3f, 0.2f);
 		ScaleWidth(width1, 1.28f, NUM_POINT);
 		ScaleWidth(width2, 1.28f, NUM_POINT);
 		DefineLength();
@@ -306,7 +306,7 @@ public partial class Course : MonoBehaviour
 		effect.Param(18, 80, Effect.SpdVec);
 		// The special effect is placed at point 8, the R_NONE segment after the jump. Its Param
 		// names 8.9, further along the same segment.
-		TrackPoint specPosition = TrackPoint.Set(8, MODEL_TUNNEL_ROOF_SCALE, 0f, 15f);
+		TrackPoint specPosition = TrackPoint.Set(8, 0.2f, 0f, 15f);
 		Vec3 specSize = Vec3.Set(30f, 15f, 2f);
 		effect.Build(specPosition, specSize, Effect.State.Spec);
 		effect.Param(150, 150, TrackPoint.Set(8.9f, 0f, 10f), 0.4f);
@@ -433,7 +433,7 @@ public partial class Course : MonoBehaviour
 		DefineDiv();
 		DefineTexture();
 		effect.Clear();
-		effect.Build(4f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(4f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(5.95f, 1f, Effect.Position.Center, Effect.State.Level2);
 		// This jump is 1.5 times the normal jump vector, stronger than the 1.2x jump on course
@@ -441,9 +441,9 @@ public partial class Course : MonoBehaviour
 		effect.Param(18, 80, Effect.JmpVec * 1.5f);
 		effect.Build(8.1f, 0.5f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(9.7f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(9.7f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(10.3f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(10.3f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		// From 10.45 to 10.75 the pads are 0.15 apart, and the second argument falls by 0.15 each
 		// time: 0.65, 0.5, 0.35.
@@ -453,15 +453,15 @@ public partial class Course : MonoBehaviour
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(10.75f, 0.35f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(10.9f, MODEL_TUNNEL_ROOF_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(10.9f, 0.2f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
-		effect.Build(17.2f, LAND_SCALE, Effect.Position.Center, Effect.State.Level1);
+		effect.Build(17.2f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Build(17.6f, 0.6f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		// The special effect is placed at point 6, the R_NONE segment, and its Param names 6.9 on
 		// the same segment.
-		TrackPoint specPosition = TrackPoint.Set(6, MODEL_CAP_TEXTURE_SCALE, 0f, 24f);
+		TrackPoint specPosition = TrackPoint.Set(6, 0.15f, 0f, 24f);
 		Vec3 specSize = Vec3.Set(25f, 14f, 2f);
 		effect.Build(specPosition, specSize, Effect.State.Spec);
 		effect.Param(150, 150, TrackPoint.Set(6.9f, 0f, 40f), 0.4f);

@@ -44,7 +44,7 @@ public partial class Course : MonoBehaviour
         // For example, point[1] (0,7,-2) becomes (0,325,-180). If AddVector ran first, the 10
         // would be scaled as well.
         ScaleVector(point, Vec3.Set(120,60,120), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
         AddVector(point, Vec3.Set(0,10,0), NUM_POINT);
         // The centre is computed only after the last scale and lift, so it matches the final world
         // positions.
@@ -276,7 +276,7 @@ public partial class Course : MonoBehaviour
         // Each point becomes (x*97.5, y*82.5, z*97.5) + (0,25,0). For example, point[5] (-2,5,-3)
         // becomes (-195,437.5,-292.5).
         ScaleVector(point, Vec3.Set(130,110,130), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
         AddVector(point, Vec3.Set(0,25,0), NUM_POINT);
         CalcCenter();
         DefineSvec(point, slpot, NUM_POINT);
@@ -462,7 +462,7 @@ public partial class Course : MonoBehaviour
         // Each point becomes (x*60, y*45, z*60) + (0,5,0). For example, point[7] (6,4,14) becomes
         // (360,185,840).
         ScaleVector(point, Vec3.Set(80,60,80), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
         AddVector(point, Vec3.Set(0,5,0), NUM_POINT);
         CalcCenter();
         DefineSvec(point, slpot, NUM_POINT);
@@ -647,7 +647,7 @@ public partial class Course : MonoBehaviour
         // Each point becomes (x*135, y*45, z*135) + (0,15,0). For example, point[3] (8,2,-2)
         // becomes (1080,105,-270).
         ScaleVector(point, Vec3.Set(180, 60,180), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
         AddVector(point, Vec3.Set(0,15,0), NUM_POINT);
         CalcCenter();
         DefineSvec(point, slpot, NUM_POINT);

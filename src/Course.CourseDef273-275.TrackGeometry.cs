@@ -31,7 +31,7 @@ public partial class Course : MonoBehaviour {
 		// The two scalings combine to a factor of 60 on every axis. The lift is applied after
 		// scaling, so it is in world units.
 		ScaleVector	(point, Vec3.Set(80,80,80), NUM_POINT);
-		ScaleVector	(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+		ScaleVector	(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
 		AddVector	(point, Vec3.Set(0,15,0), NUM_POINT);
 		// Center and slope points must be computed after all scaling and offsets, because they
 		// read the final positions.
@@ -186,7 +186,7 @@ public partial class Course : MonoBehaviour {
 		point[15]	= point[1];
 		// Y is scaled less than X and Z, which flattens the height changes on this course.
 		ScaleVector	(point, Vec3.Set(88,50,88), NUM_POINT);
-		ScaleVector	(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+		ScaleVector	(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
 		AddVector	(point, Vec3.Set(0,30,0), NUM_POINT);
 		CalcCenter	();
 		DefineSvec	(point, slpot, NUM_POINT);
@@ -319,7 +319,7 @@ public partial class Course : MonoBehaviour {
 		// The negative Z factor mirrors the layout front to back. The sign of the angle scale
 		// below is flipped to match, so banking still leans the right way.
 		ScaleVector	(point, Vec3.Set(170,60,-170), NUM_POINT);
-		ScaleVector	(point, Vec3.Set(0.75f,0.75f,0.75f), NUM_POINT);
+		ScaleVector	(point, Vec3.Set(COURSE_SCALE,COURSE_SCALE,COURSE_SCALE), NUM_POINT);
 		AddVector	(point, Vec3.Set(0,5,0), NUM_POINT);
 		CalcCenter	();
 		DefineSvec	(point, slpot, NUM_POINT);

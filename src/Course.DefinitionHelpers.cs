@@ -35,8 +35,8 @@ public partial class Course : MonoBehaviour
                 array2[i] = matrix.ColumnZ * (float)((!front) ? 1 : -1);
                 // Texture coordinates are 0.15 of the local offset, mirrored on the back cap; for
                 // example, a width plus x of 10 gives u = 1.5 on the front cap.
-                array4[i] = vec.y * 0.15f * (float)((!front) ? -1 : 1);
-                array3[i] = vec.x * 0.15f * (float)((!front) ? -1 : 1);
+                array4[i] = vec.y * MODEL_CAP_TEXTURE_SCALE * (float)((!front) ? -1 : 1);
+                array3[i] = vec.x * MODEL_CAP_TEXTURE_SCALE * (float)((!front) ? -1 : 1);
             }
         }
         // The back cap uses the reverse vertex order, so both caps face outward under the same
@@ -419,12 +419,12 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private void InputLand(int pn, float w1, float w2, float h1, float h2, float r1, float r2)
     {
-        this.width1[pn] = w1 * 0.8f;
-        this.width2[pn] = w2 * 0.8f;
-        this.height1[pn] = h1 * 0.8f;
-        this.height2[pn] = h2 * 0.8f;
-        this.holl1[pn] = (h1 + w1 * -r1) * 0.8f;
-        this.holl2[pn] = (h2 + w2 * -r2) * 0.8f;
+        this.width1[pn] = w1 * LAND_SCALE;
+        this.width2[pn] = w2 * LAND_SCALE;
+        this.height1[pn] = h1 * LAND_SCALE;
+        this.height2[pn] = h2 * LAND_SCALE;
+        this.holl1[pn] = (h1 + w1 * -r1) * LAND_SCALE;
+        this.holl2[pn] = (h2 + w2 * -r2) * LAND_SCALE;
     }
 
     private void InputLand(int pn, float w1, float w2, float h1, float h2)
@@ -440,7 +440,7 @@ public partial class Course : MonoBehaviour
     private float CalcStartPos(float adjust = 0f)
     {
         int num = this.PointCount - 1;
-        float num2 = 1000f + adjust;
+        float num2 = DEFAULT_POS + adjust;
         while (num2 > this.length[num])
         {
             num2 -= this.length[num];

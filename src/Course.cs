@@ -194,7 +194,7 @@ public partial class Course : MonoBehaviour
             slpot[c] = new Vec3();
         }
         effect = new Effect();
-        LapCount = 3;
+        LapCount = DEFAULT_LAP;
         // If the title, stage or course is out of range, no course definition runs. The later
         // steps then work on the reset points and whatever else the arrays still hold.
         CourseDef();
@@ -726,7 +726,7 @@ public partial class Course : MonoBehaviour
         // Grid units become world units here. Point 5, (4, 8, 6), becomes (640, 320, 960), then
         // (480, 240, 720) after the 0.75 scale, then y = 245 after the offset below.
         ScaleVector(point, Vec3.Set(160f, 40f, 160f), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f, 0.75f, 0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
         // The lift is added after both scalings, so it stays exactly 5 and is not scaled.
         AddVector(point, Vec3.Set(0f, 5f, 0f), NUM_POINT);
         CalcCenter();
@@ -808,7 +808,7 @@ public partial class Course : MonoBehaviour
         int b = 0;
         float[] c = new float[2];
         // 24 buildings; b and the two-element zero array are passed unchanged.
-        Auto_Build(24, b, c);
+        Auto_Build(DEFAULT_BLD, b, c);
         int f = 9;
         float[] g = new float[]
         {
@@ -873,7 +873,7 @@ public partial class Course : MonoBehaviour
         point[16] = Vec3.Set(4.5f, 1f, 1f);
         point[17] = Vec3.Set(3f, 1.5f, 4f);
         ScaleVector(point, Vec3.Set(160f, 60f, 150f), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f, 0.75f, 0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
         AddVector(point, Vec3.Set(0f, 10f, 0f), NUM_POINT);
         CalcCenter();
         DefineSvec(point, slpot, NUM_POINT);
@@ -955,7 +955,7 @@ public partial class Course : MonoBehaviour
         effect.Optimize(this);
         int b = 0;
         float[] c = new float[2];
-        Auto_Build(24, b, c);
+        Auto_Build(DEFAULT_BLD, b, c);
         int f = 7;
         float[] g = new float[]
         {
@@ -1015,7 +1015,7 @@ public partial class Course : MonoBehaviour
         point[19] = Vec3.Set(3f, 3f, -5f);
         // The negative z scale mirrors the layout front to back.
         ScaleVector(point, Vec3.Set(180f, 70f, -180f), NUM_POINT);
-        ScaleVector(point, Vec3.Set(0.75f, 0.75f, 0.75f), NUM_POINT);
+        ScaleVector(point, Vec3.Set(COURSE_SCALE, COURSE_SCALE, COURSE_SCALE), NUM_POINT);
         AddVector(point, Vec3.Set(0f, 25f, 0f), NUM_POINT);
         CalcCenter();
         DefineSvec(point, slpot, NUM_POINT);
@@ -1114,7 +1114,7 @@ public partial class Course : MonoBehaviour
         effect.Optimize(this);
         int b = 0;
         float[] c = new float[2];
-        Auto_Build(24, b, c);
+        Auto_Build(DEFAULT_BLD, b, c);
         // Ten gates; g and h must both keep exactly ten entries.
         int f = 10;
         float[] g = new float[]

@@ -141,37 +141,37 @@ public class Effect
 
     public int num;
 
-    public Effect.Type[] type = new Effect.Type[32];
+    public Effect.Type[] type = new Effect.Type[NUM_EFFECT];
 
-    public Effect.State[] EffectStates = new Effect.State[32];
+    public Effect.State[] EffectStates = new Effect.State[NUM_EFFECT];
 
-    public TrackPoint[] TrackPositions = new TrackPoint[32];
+    public TrackPoint[] TrackPositions = new TrackPoint[NUM_EFFECT];
 
-    public Vec3[] vec = new Vec3[32];
+    public Vec3[] vec = new Vec3[NUM_EFFECT];
 
-    public Matrix3[] Orientations = new Matrix3[32];
+    public Matrix3[] Orientations = new Matrix3[NUM_EFFECT];
 
-    public int[] SegmentIndices = new int[32];
+    public int[] SegmentIndices = new int[NUM_EFFECT];
 
-    public float[] SegmentOffsets = new float[32];
+    public float[] SegmentOffsets = new float[NUM_EFFECT];
 
-    public float[] SegmentWidths = new float[32];
+    public float[] SegmentWidths = new float[NUM_EFFECT];
 
-    public float[] LateralOffsets = new float[32];
+    public float[] LateralOffsets = new float[NUM_EFFECT];
 
-    public float[] LateralWidths = new float[32];
+    public float[] LateralWidths = new float[NUM_EFFECT];
 
-    public Vec3[] BoxSizes = new Vec3[32];
+    public Vec3[] BoxSizes = new Vec3[NUM_EFFECT];
 
-    public int[] Durations = new int[32];
+    public int[] Durations = new int[NUM_EFFECT];
 
-    public int[] anitim = new int[32];
+    public int[] anitim = new int[NUM_EFFECT];
 
-    public Vec3[] Velocities = new Vec3[32];
+    public Vec3[] Velocities = new Vec3[NUM_EFFECT];
 
-    public TrackPoint[] FlyTrackPositions = new TrackPoint[32];
+    public TrackPoint[] FlyTrackPositions = new TrackPoint[NUM_EFFECT];
 
-    public float[] FlyDistances = new float[32];
+    public float[] FlyDistances = new float[NUM_EFFECT];
 
     public enum State
     {
