@@ -178,9 +178,9 @@ public partial class Course : MonoBehaviour {
 
 		// コース自動生成
 		//
-		int t = 0;
-		float[] tmp = new float [2]; 
-		Auto_Build (DEFAULT_BLD, t, tmp);
+		int area_i = 0;
+		float[] area_k = new float [2]; 
+		Auto_Build (DEFAULT_BLD, area_i, area_k);
 
 		// gate_num equals the length of both arrays below (11 here). All positions stay below
 		// PointCount (16). Keep the count and both arrays in step when adding a gate.
@@ -188,10 +188,10 @@ public partial class Course : MonoBehaviour {
 		float[] gate_pos = new float [] {
 			 1.3f,  2.5f,  4.9f,  5.3f,  6.7f,  8.5f,  9.0f,  9.5f, 11.5f, 12.4f, 15.2f
 		};
-		int[] gate_pairnum = new int [] {
+		int[] gate_ty = new int [] {
 			   0,    0,    2,    2,    1,    2,    2,    2,    0,    0,    0,
 		};
-		Auto_Gate (gate_num, gate_pos, gate_pairnum);
+		Auto_Gate (gate_num, gate_pos, gate_ty);
 
 		// スタート位置・ライバル位置を定義する
 		//
@@ -395,9 +395,9 @@ public partial class Course : MonoBehaviour {
 
 		// コース自動生成
 		//
-		int t = 0;
-		float[] tmp = new float [2]; 
-		Auto_Build (DEFAULT_BLD, t, tmp);
+		int area_i = 0;
+		float[] area_k = new float [2]; 
+		Auto_Build (DEFAULT_BLD, area_i, area_k);
 
 		// gate_num equals the length of both arrays below (8 here). All positions stay below
 		// PointCount (19).
@@ -405,10 +405,10 @@ public partial class Course : MonoBehaviour {
 		float[] gate_pos = new float [] {
 			 2.0f,  4.5f,  5.0f,  5.9f,  8.6f, 12.4f, 13.4f, 16.2f
 		};
-		int[] gate_pairnum = new int [] {
+		int[] gate_ty = new int [] {
 			   0,    2,    2,    2,    0,    2,    2,    1,
 		};
-		Auto_Gate (gate_num, gate_pos, gate_pairnum);
+		Auto_Gate (gate_num, gate_pos, gate_ty);
 
 		// スタート位置・ライバル位置を定義する
 		//
@@ -587,9 +587,9 @@ public partial class Course : MonoBehaviour {
 
 		// コース自動生成
 		//
-		int t = 0;
-		float[] tmp = new float [2]; 
-		Auto_Build (DEFAULT_BLD, t, tmp);
+		int area_i = 0;
+		float[] area_k = new float [2]; 
+		Auto_Build (DEFAULT_BLD, area_i, area_k);
 
 		// gate_num equals the length of both arrays below (13 here). All positions stay below
 		// PointCount (17).
@@ -597,10 +597,10 @@ public partial class Course : MonoBehaviour {
 		float[] gate_pos = new float [] {
 			 1.6f,  4.2f,  4.8f,  7.5f,  8.8f,  9.3f,  9.8f, 11.2f, 11.9f, 12.6f, 14.6f, 15.2f, 16.2f
 		};
-		int[] gate_pairnum = new int [] {
+		int[] gate_ty = new int [] {
 			   0,    2,    2,    0,    2,    2,    2,    0,    0,    0,    0,    0,    1,
 		};
-		Auto_Gate (gate_num, gate_pos, gate_pairnum);
+		Auto_Gate (gate_num, gate_pos, gate_ty);
 
 		// スタート位置・ライバル位置を定義する
 		//

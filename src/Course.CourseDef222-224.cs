@@ -176,15 +176,15 @@ public partial class Course : MonoBehaviour{
 		effect.Optimize(this);
 
 		// Object Layout
-		int      bld = 0; float[] pbld = new float[2];
-		Auto_Build(DEFAULT_BLD, bld,pbld);
+		int      area_i = 0; float[] area_k = new float[2];
+		Auto_Build(DEFAULT_BLD, area_i,area_k);
 		
 		int      num_gate = 5;
-		// num_gate must equal the length of both arrays; the trigger positions are listed in
+		// num_gate must equal the length of both arrays; the gate positions are listed in
 		// ascending order along the track.
-		float[] trig_gate = new float[]{1f,5.5f,12,12.4f,13.1f};
-		int[]   type_gate = new int[]   {0,0,2,2,0};
-		Auto_Gate(num_gate,trig_gate,type_gate);
+		float[] gate_sk = new float[]{1f,5.5f,12,12.4f,13.1f};
+		int[]   gate_ty = new int[]   {0,0,2,2,0};
+		Auto_Gate(num_gate,gate_sk,gate_ty);
 
 		// Start
 		start_pos = CalcStartPos(50);
@@ -361,14 +361,14 @@ public partial class Course : MonoBehaviour{
 		effect.Optimize(this);
 		
 		// Object Layout
-		int      bld = 0; float[] pbld = new float[2];
-		Auto_Build(DEFAULT_BLD, bld,pbld);
+		int      area_i = 0; float[] area_k = new float[2];
+		Auto_Build(DEFAULT_BLD, area_i,area_k);
 		
 		int      num_gate = 11;
-		// Eleven triggers in ascending order, matching num_gate and the eleven types below.
-		float[] trig_gate = new float[]{4.1f,4.5f,4.9f,7.8f,9.2f,9.5f,9.8f,12.5f,12.9f,13.3f,15.6f};
-		int[]   type_gate = new int[]   {2,2,2,0,2,2,2,2,2,2,0};
-		Auto_Gate(num_gate,trig_gate,type_gate);
+		// Eleven gate positions in ascending order, matching num_gate and the eleven types below.
+		float[] gate_sk = new float[]{4.1f,4.5f,4.9f,7.8f,9.2f,9.5f,9.8f,12.5f,12.9f,13.3f,15.6f};
+		int[]   gate_ty = new int[]   {2,2,2,0,2,2,2,2,2,2,0};
+		Auto_Gate(num_gate,gate_sk,gate_ty);
 		
 		// Start
 		start_pos = CalcStartPos(-50);
@@ -557,14 +557,14 @@ public partial class Course : MonoBehaviour{
 		effect.Optimize(this);
 		
 		// Object Layout
-		int      bld = 0; float[] pbld = new float[2];
-		Auto_Build(DEFAULT_BLD, bld,pbld);
+		int      area_i = 0; float[] area_k = new float[2];
+		Auto_Build(DEFAULT_BLD, area_i,area_k);
 		
 		int      num_gate = 11;
-		// Eleven triggers in ascending order, matching num_gate and the eleven types below.
-		float[] trig_gate = new float[]{2.1f,3,3.8f,5.1f,7.3f,9.0f,9.5f,10,11.9f,14.2f,14.8f};
-		int[]   type_gate = new int[]   {1,2,2,1,0,2,2,2,1,0,0};
-		Auto_Gate(num_gate,trig_gate,type_gate);
+		// Eleven gate positions in ascending order, matching num_gate and the eleven types below.
+		float[] gate_sk = new float[]{2.1f,3,3.8f,5.1f,7.3f,9.0f,9.5f,10,11.9f,14.2f,14.8f};
+		int[]   gate_ty = new int[]   {1,2,2,1,0,2,2,2,1,0,0};
+		Auto_Gate(num_gate,gate_sk,gate_ty);
 		
 		// Start
 		start_pos = CalcStartPos(-100);

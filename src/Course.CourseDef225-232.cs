@@ -132,15 +132,15 @@ public partial class Course : MonoBehaviour {
 		effect.Param(18, 80, Effect.JmpVec);
 		// Runs once, after the last Build, so every zone on this course is included.
 		effect.Optimize(this);
-		int	g_ofst = 0;
-		float[] s_gate = new float[2];
-		Auto_Build(DEFAULT_BLD, g_ofst, s_gate);
-		// g_num must match the length of g_pos and g_dir (10 here). g_pos is listed in ascending
+		int	area_i = 0;
+		float[] area_k = new float[2];
+		Auto_Build(DEFAULT_BLD, area_i, area_k);
+		// g_num must match the length of g_pos and g_type (10 here). g_pos is listed in ascending
 		// order.
 		int	g_num = 10;
 		float[] g_pos = { 2.2f, 4.9f, 5.8f, 7.2f, 9.0f, 9.5f, 10.0f, 12.5f, 14.2f, 15.4f };
-		int[] g_dir = { 0, 0, 0, 0, 2, 2, 2, 0, 0, 0 };
-		Auto_Gate(g_num, g_pos, g_dir);
+		int[] g_type = { 0, 0, 0, 0, 2, 2, 2, 0, 0, 0 };
+		Auto_Gate(g_num, g_pos, g_type);
 		start_pos = CalcStartPos(-50.0f);
 		// Takes start_pos, so it must come after CalcStartPos.
 		rival_top = CalcRivalPos(start_pos, 0.0f);
@@ -296,14 +296,14 @@ public partial class Course : MonoBehaviour {
 		effect.Build(23.4f, 0.7f, Effect.Position.Center, Effect.State.Level1);
 		effect.Param(18, 80, Effect.SpdVec);
 		effect.Optimize(this);
-		int	g_ofst = 0;
-		float[] s_gate = new float[2];
-		Auto_Build(DEFAULT_BLD, g_ofst, s_gate);
-		// g_num must match the length of g_pos and g_dir (10 here).
+		int	area_i = 0;
+		float[] area_k = new float[2];
+		Auto_Build(DEFAULT_BLD, area_i, area_k);
+		// g_num must match the length of g_pos and g_type (10 here).
 		int	g_num = 10;
 		float[] g_pos = { 0.8f, 1.5f, 3.8f, 4.5f, 8.0f, 8.5f, 11.0f, 13.5f, 15.8f, 21.0f };
-		int[] g_dir = { 2, 2, 0, 0, 2, 2, 1, 2, 0, 1 };
-		Auto_Gate(g_num, g_pos, g_dir);
+		int[] g_type = { 2, 2, 0, 0, 2, 2, 1, 2, 0, 1 };
+		Auto_Gate(g_num, g_pos, g_type);
 		start_pos = CalcStartPos(150.0f);
 		rival_top = CalcRivalPos(start_pos, 0.0f);
 		basis_tim = CalcBasisTim(5650, 4851);
@@ -432,14 +432,14 @@ public partial class Course : MonoBehaviour {
 		effect.Build(SpecD, SpecP, Effect.State.Spec);
 		effect.Param(180, 180, TrackPoint.Set(1.85f, 0.0f, 15.0f), 0.4f);
 		effect.Optimize(this);
-		int	g_ofst = 0;
-		float[] s_gate = new float[2];
-		Auto_Build(DEFAULT_BLD, g_ofst, s_gate);
-		// 14 entries here, matching g_pos and g_dir.
+		int	area_i = 0;
+		float[] area_k = new float[2];
+		Auto_Build(DEFAULT_BLD, area_i, area_k);
+		// 14 entries here, matching g_pos and g_type.
 		int	g_num = 14;
 		float[] g_pos = { 0.7f, 3.0f, 3.9f, 4.2f, 4.5f, 4.8f, 6.7f, 9.0f, 9.5f, 10.0f, 10.5f, 12.5f, 15.2f, 15.8f };
-		int[] g_dir = { 0, 0, 2, 2, 2, 2, 1, 2, 2, 2, 2, 0, 0, 0 };
-		Auto_Gate(g_num, g_pos, g_dir);
+		int[] g_type = { 0, 0, 2, 2, 2, 2, 1, 2, 2, 2, 2, 0, 0, 0 };
+		Auto_Gate(g_num, g_pos, g_type);
 		start_pos = CalcStartPos(-100.0f);
 		rival_top = CalcRivalPos(start_pos, 0.0f);
 		basis_tim = CalcBasisTim(5842, 4981);

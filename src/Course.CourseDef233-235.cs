@@ -144,9 +144,9 @@ public partial class Course : MonoBehaviour
         this.effect.Param(120, 120, TrackPoint.Set(9.8f, 0f, 10f), 0.4f);
         // This is called once, after every Build and Param pair.
         this.effect.Optimize(this);
-        int buildFlag = 0;
-        float[] buildOffsets = new float[2];
-        Auto_Build(DEFAULT_BLD, buildFlag, buildOffsets);
+        int areaCount = 0;
+        float[] areaRanges = new float[2];
+        Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
         // gateCount must equal the length of both arrays, which is 10 here. The positions after
         // the first run in ascending order, all below PointCount.
         int gateCount = 10;
@@ -302,9 +302,9 @@ public partial class Course : MonoBehaviour
         this.effect.Build(14.9f, 0.5f, Effect.Position.Center, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);
         this.effect.Optimize(this);
-        int buildFlag = 0;
-        float[] buildOffsets = new float[2];
-        Auto_Build(DEFAULT_BLD, buildFlag, buildOffsets);
+        int areaCount = 0;
+        float[] areaRanges = new float[2];
+        Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
         // gateCount matches the length of both arrays, 10, and the positions ascend.
         int gateCount = 10;
         float[] gatePositions = new float[]{
@@ -468,9 +468,9 @@ public partial class Course : MonoBehaviour
         this.effect.Build(22.1f, 0.4f, Effect.Position.Left, Effect.State.Level1);
         this.effect.Param(18, 80, Effect.SpdVec);
         this.effect.Optimize(this);
-        int buildFlag = 0;
-        float[] buildOffsets = new float[2];
-        Auto_Build(DEFAULT_BLD, buildFlag, buildOffsets);
+        int areaCount = 0;
+        float[] areaRanges = new float[2];
+        Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
         // gateCount is 15, matching both arrays, and the positions ascend up to 22.3, below
         // PointCount.
         int gateCount = 15;

@@ -172,13 +172,13 @@ public partial class Course : MonoBehaviour
 		this.effect.Param(150, 150, TrackPoint.Set(6.7f, 0.5f, 30f), 0.5f);
 		// Called once, after the last Build and Param pair.
 		this.effect.Optimize(this);
-		int defBld = 0;
-		float[] basLen = new float[2];
-		this.Auto_Build(DEFAULT_BLD, defBld, basLen);
-		// num must equal the length of both bsnum and gtype. The two arrays pair up by index:
-		// bsnum[i] takes gtype[i].
-		int num = 9;
-		float[] bsnum = new float[]
+		int areaCount = 0;
+		float[] areaRanges = new float[2];
+		this.Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
+		// gateCount must equal the length of both gatePositions and gateTypes. The two arrays pair up
+		// by index: gatePositions[i] takes gateTypes[i].
+		int gateCount = 9;
+		float[] gatePositions = new float[]
 		{
 			4.1f,
 			4.5f,
@@ -190,7 +190,7 @@ public partial class Course : MonoBehaviour
 			16.2f,
 			18.3f
 		};
-		int[] gtype = new int[]
+		int[] gateTypes = new int[]
 		{
 			2,
 			2,
@@ -202,7 +202,7 @@ public partial class Course : MonoBehaviour
 			1,
 			1
 		};
-		this.Auto_Gate(num, bsnum, gtype);
+		this.Auto_Gate(gateCount, gatePositions, gateTypes);
 		this.start_pos = this.CalcStartPos(-50f);
 		this.rival_top = this.CalcRivalPos(this.start_pos, 0f);
 		// The two arguments are this course's reference times; course 242 and course 243 pass
@@ -348,13 +348,13 @@ public partial class Course : MonoBehaviour
 		this.effect.Build(17.8f, 0.8f, Effect.Position.Center, Effect.State.Level1);
 		this.effect.Param(18, 80, Effect.SpdVec);
 		this.effect.Optimize(this);
-		int defBld = 0;
-		float[] basLen = new float[2];
-		this.Auto_Build(DEFAULT_BLD, defBld, basLen);
-		// num must equal the length of both arrays. Each bsnum entry takes the gtype at the same
-		// index.
-		int num = 11;
-		float[] bsnum = new float[]
+		int areaCount = 0;
+		float[] areaRanges = new float[2];
+		this.Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
+		// gateCount must equal the length of both arrays. Each gatePositions entry takes the gateTypes
+		// entry at the same index.
+		int gateCount = 11;
+		float[] gatePositions = new float[]
 		{
 			4.2f,
 			4.5f,
@@ -368,7 +368,7 @@ public partial class Course : MonoBehaviour
 			12.7f,
 			17.8f
 		};
-		int[] gtype = new int[]
+		int[] gateTypes = new int[]
 		{
 			2,
 			2,
@@ -382,7 +382,7 @@ public partial class Course : MonoBehaviour
 			0,
 			1
 		};
-		this.Auto_Gate(num, bsnum, gtype);
+		this.Auto_Gate(gateCount, gatePositions, gateTypes);
 		this.start_pos = this.CalcStartPos(-50f);
 		this.rival_top = this.CalcRivalPos(this.start_pos, 0f);
 		this.basis_tim = this.CalcBasisTim(6630, 5523);
@@ -519,13 +519,13 @@ public partial class Course : MonoBehaviour
 		this.effect.Build(17.2f, 0.7f, Effect.Position.Right, Effect.State.Level1);
 		this.effect.Param(18, 80, Effect.SpdVec);
 		this.effect.Optimize(this);
-		int defBld = 0;
-		float[] basLen = new float[2];
-		this.Auto_Build(DEFAULT_BLD, defBld, basLen);
-		// num must equal the length of both arrays. Every bsnum entry is below 18, the point
-		// count.
-		int num = 10;
-		float[] bsnum = new float[]
+		int areaCount = 0;
+		float[] areaRanges = new float[2];
+		this.Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
+		// gateCount must equal the length of both arrays. Every gatePositions entry is below 18, the
+		// point count.
+		int gateCount = 10;
+		float[] gatePositions = new float[]
 		{
 			6.2f,
 			9f,
@@ -538,7 +538,7 @@ public partial class Course : MonoBehaviour
 			16.4f,
 			17f
 		};
-		int[] gtype = new int[]
+		int[] gateTypes = new int[]
 		{
 			1,
 			2,
@@ -551,7 +551,7 @@ public partial class Course : MonoBehaviour
 			0,
 			0
 		};
-		this.Auto_Gate(num, bsnum, gtype);
+		this.Auto_Gate(gateCount, gatePositions, gateTypes);
 		this.start_pos = this.CalcStartPos(-50f);
 		this.rival_top = this.CalcRivalPos(this.start_pos, 0f);
 		this.basis_tim = this.CalcBasisTim(5768, 4909);

@@ -168,21 +168,21 @@ public partial class Course : MonoBehaviour
         effect.Optimize(this);
 
         // auto building
-        int		num_building;
-        float[]   building_angs = new float[2];
-        num_building = 0;
-        Auto_Build(DEFAULT_BLD, num_building, building_angs);
+        int		area_i;
+        float[]   area_k = new float[2];
+        area_i = 0;
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // auto gate
         int		num_gate;
-        float[]	gate_mt;
-        int[]   gate_lev;
-        // num_gate must equal the length of both gate_mt and gate_lev, 12 here. The gate_mt values
+        float[]	gate_sk;
+        int[]   gate_ty;
+        // num_gate must equal the length of both gate_sk and gate_ty, 12 here. The gate_sk values
         // rise and stay below PointCount.
         num_gate	= 12;
-        gate_mt		= new float[]{ 4.2f, 4.5f, 4.8f,	6.3f, 9.0f, 9.5f, 10.0f, 10.5f,	13.3f, 13.7f, 15.0f, 15.5f};
-        gate_lev	= new int[]   {    2,    2,    2,	   0,    2,    2,    2,    2,	    0,    0,    0,    0};
-        Auto_Gate(num_gate, gate_mt, gate_lev);
+        gate_sk		= new float[]{ 4.2f, 4.5f, 4.8f,	6.3f, 9.0f, 9.5f, 10.0f, 10.5f,	13.3f, 13.7f, 15.0f, 15.5f};
+        gate_ty	= new int[]   {    2,    2,    2,	   0,    2,    2,    2,    2,	    0,    0,    0,    0};
+        Auto_Gate(num_gate, gate_sk, gate_ty);
 
         start_pos = CalcStartPos(0);
         rival_top = CalcRivalPos(start_pos, 0);
@@ -345,20 +345,20 @@ public partial class Course : MonoBehaviour
         effect.Optimize(this);
 
         // auto building
-        int		num_building;
-        float[]   building_angs = new float[2];
-        num_building = 0;
-        Auto_Build(DEFAULT_BLD, num_building, building_angs);
+        int		area_i;
+        float[]   area_k = new float[2];
+        area_i = 0;
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // auto gate
         int		num_gate;
-        float[]	gate_mt;
-        int[]   gate_lev;
-        // Must equal the length of gate_mt and gate_lev, 6 here.
+        float[]	gate_sk;
+        int[]   gate_ty;
+        // Must equal the length of gate_sk and gate_ty, 6 here.
         num_gate	= 6;
-        gate_mt		= new float[]{ 1.3f,  2.6f,  5.4f,  7.8f,  8.9f, 10.0f     };
-        gate_lev	= new int[]   {    0,     0,     0,	   2,    2,    2       };
-        Auto_Gate(num_gate, gate_mt, gate_lev);
+        gate_sk		= new float[]{ 1.3f,  2.6f,  5.4f,  7.8f,  8.9f, 10.0f     };
+        gate_ty	= new int[]   {    0,     0,     0,	   2,    2,    2       };
+        Auto_Gate(num_gate, gate_sk, gate_ty);
 
         start_pos = CalcStartPos(-100);
         rival_top = CalcRivalPos(start_pos, 0);
@@ -531,20 +531,20 @@ public partial class Course : MonoBehaviour
         effect.Optimize(this);
 
         // auto building
-        int		num_building;
-        float[]   building_angs = new float[2];
-        num_building = 0;
-        Auto_Build(DEFAULT_BLD, num_building, building_angs);
+        int		area_i;
+        float[]   area_k = new float[2];
+        area_i = 0;
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // auto gate
         int		num_gate;
-        float[]	gate_mt;
-        int[]   gate_lev;
-        // Equal to the length of gate_mt and gate_lev, 8 here.
+        float[]	gate_sk;
+        int[]   gate_ty;
+        // Equal to the length of gate_sk and gate_ty, 8 here.
         num_gate	= 8;
-        gate_mt		= new float[]{ 2,  2.3f, 2.6f,	4.6f, 9.2f, 9.5f, 15.7f, 16.2f  };
-        gate_lev	= new int[]   {    2,     2,    2,	   1,    2,    2,    0,    2	   };
-        Auto_Gate(num_gate, gate_mt, gate_lev);
+        gate_sk		= new float[]{ 2,  2.3f, 2.6f,	4.6f, 9.2f, 9.5f, 15.7f, 16.2f  };
+        gate_ty	= new int[]   {    2,     2,    2,	   1,    2,    2,    0,    2	   };
+        Auto_Gate(num_gate, gate_sk, gate_ty);
 
         start_pos = CalcStartPos(100);
         rival_top = CalcRivalPos(start_pos, 0);
@@ -703,21 +703,21 @@ public partial class Course : MonoBehaviour
         effect.Optimize(this);
 
         // auto building
-        int		num_building;
-        float[]   building_angs = new float[2];
-        num_building = 0;
-        Auto_Build(DEFAULT_BLD, num_building, building_angs);
+        int		area_i;
+        float[]   area_k = new float[2];
+        area_i = 0;
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // auto gate
         int		num_gate;
-        float[] gate_mt;
-        int[] gate_lev;
-        // Equal to the length of gate_mt and gate_lev, 8 here. The gate_mt values rise and stay
+        float[] gate_sk;
+        int[] gate_ty;
+        // Equal to the length of gate_sk and gate_ty, 8 here. The gate_sk values rise and stay
         // below PointCount.
         num_gate	= 8;
-        gate_mt		= new float[] {  6.4f, 7.2f,	   8,	 8.8f, 10.5f, 12, 14.7f, 16.9f     };
-        gate_lev	= new int[]   {     2,    2,    2,	    2,    0,	   1,    0,     0      };
-        Auto_Gate(num_gate, gate_mt, gate_lev);
+        gate_sk		= new float[] {  6.4f, 7.2f,	   8,	 8.8f, 10.5f, 12, 14.7f, 16.9f     };
+        gate_ty	= new int[]   {     2,    2,    2,	    2,    0,	   1,    0,     0      };
+        Auto_Gate(num_gate, gate_sk, gate_ty);
 
         start_pos = CalcStartPos(50);
         rival_top = CalcRivalPos(start_pos, 0);

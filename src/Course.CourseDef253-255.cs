@@ -168,9 +168,9 @@ public partial class Course : MonoBehaviour
 		effect.Param(18, 80, Effect.SpdVec);
 		// Optimize runs once, after the last Build.
 		effect.Optimize(this);
-		int buildCount = 0;
-		float[] buildPositions = new float[2];
-		Auto_Build(DEFAULT_BLD, buildCount, buildPositions);
+		int areaCount = 0;
+		float[] areaRanges = new float[2];
+		Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
 		// gateCount must equal the length of both arrays below, and the positions rise along the
 		// course.
 		int gateCount = 13;
@@ -311,9 +311,9 @@ public partial class Course : MonoBehaviour
 		effect.Build(specPosition, specSize, Effect.State.Spec);
 		effect.Param(150, 150, TrackPoint.Set(8.9f, 0f, 10f), 0.4f);
 		effect.Optimize(this);
-		int buildCount = 0;
-		float[] buildPositions = new float[2];
-		Auto_Build(DEFAULT_BLD, buildCount, buildPositions);
+		int areaCount = 0;
+		float[] areaRanges = new float[2];
+		Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
 		int gateCount = 13;
 		float[] gatePositions = new float[] { 1.8f, 2.4f, 5.2f, 5.8f, 6.4f, 9f, 9.5f, 10f, 10.5f, 11.5f, 12.4f, 13.5f, 15.5f };
 		int[] gateTypes = new int[] { 0, 0, 2, 2, 2, 2, 2, 2, 2, 0, 1, 0, 0 };
@@ -466,9 +466,9 @@ public partial class Course : MonoBehaviour
 		effect.Build(specPosition, specSize, Effect.State.Spec);
 		effect.Param(150, 150, TrackPoint.Set(6.9f, 0f, 40f), 0.4f);
 		effect.Optimize(this);
-		int buildCount = 0;
-		float[] buildPositions = new float[2];
-		Auto_Build(DEFAULT_BLD, buildCount, buildPositions);
+		int areaCount = 0;
+		float[] areaRanges = new float[2];
+		Auto_Build(DEFAULT_BLD, areaCount, areaRanges);
 		int gateCount = 13;
 		float[] gatePositions = new float[] { 3.9f, 4.4f, 4.8f, 5.6f, 8.8f, 9.3f, 9.8f, 11.5f, 12.2f, 13.8f, 15.2f, 15.8f, 17.3f };
 		int[] gateTypes = new int[] { 2, 2, 2, 0, 2, 2, 2, 0, 1, 0, 0, 0, 1 };

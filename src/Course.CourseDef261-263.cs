@@ -191,20 +191,20 @@ public partial class Course : MonoBehaviour {
 
 		// 自動設定
 
-		int   bld = 0;
-		float[] fld = new float[2];
-		// Auto_Build is given bld set to 0 and an empty two-element fld array.
-		Auto_Build( DEFAULT_BLD, bld, fld );
+		int   area_i = 0;
+		float[] area_k = new float[2];
+		// Auto_Build is given area_i set to 0 and an empty two-element area_k array.
+		Auto_Build( DEFAULT_BLD, area_i, area_k );
 		
 		// ゲート
 
 		int num_gate = 10;
 		// Gate positions use the same point-plus-fraction scale as the effects, in ascending
-		// order. The gate array and the type array must each hold num_gate entries.
-		float[] gate  = new float[]{ 4.5f, 5.1f, 5.7f,  7.5f, 9.5f, 10.1f, 10.6f, 13.8f, 15.8f, 17.2f };
-		int [] type = new int  [] {  2  ,  2  ,  2  ,    0 ,  2  ,   2  ,   2  ,   1  ,   0  ,   0   }; 
+		// order. The gate_sk array and the gate_ty array must each hold num_gate entries.
+		float[] gate_sk  = new float[]{ 4.5f, 5.1f, 5.7f,  7.5f, 9.5f, 10.1f, 10.6f, 13.8f, 15.8f, 17.2f };
+		int [] gate_ty = new int  [] {  2  ,  2  ,  2  ,    0 ,  2  ,   2  ,   2  ,   1  ,   0  ,   0   }; 
 				
-		Auto_Gate( num_gate, gate, type );
+		Auto_Gate( num_gate, gate_sk, gate_ty );
 
 		// スタート位置
 
@@ -383,17 +383,17 @@ public partial class Course : MonoBehaviour {
 
 		// 自動設定
 
-		int   bld = 0;
-		float[] fld = new float[2];
-		Auto_Build( DEFAULT_BLD, bld, fld );
+		int   area_i = 0;
+		float[] area_k = new float[2];
+		Auto_Build( DEFAULT_BLD, area_i, area_k );
 		
 		// ゲート
 
 		int num_gate = 10;
-		float[] gate  = new float[]{  0.6f ,  0.8f ,  1.7f ,   4.5f  , 5.5f , 6.5f, 13.5f, 13.8f, 15.6f, 16.2f };
-		int [] type   = new int  [] {    2 ,    2 ,    2 ,      0   ,   0  ,  0  ,   2  ,   2  ,   0  ,   0   }; 
+		float[] gate_sk  = new float[]{  0.6f ,  0.8f ,  1.7f ,   4.5f  , 5.5f , 6.5f, 13.5f, 13.8f, 15.6f, 16.2f };
+		int [] gate_ty   = new int  [] {    2 ,    2 ,    2 ,      0   ,   0  ,  0  ,   2  ,   2  ,   0  ,   0   }; 
 			
-		Auto_Gate( num_gate, gate, type );
+		Auto_Gate( num_gate, gate_sk, gate_ty );
 
 		// スタート位置
 
@@ -562,17 +562,17 @@ public partial class Course : MonoBehaviour {
 
 		// 自動設定
 
-		int   bld = 0;
-		float[] fld = new float[2];
-		Auto_Build( DEFAULT_BLD, bld, fld );
+		int   area_i = 0;
+		float[] area_k = new float[2];
+		Auto_Build( DEFAULT_BLD, area_i, area_k );
 		
 		// ゲート
 
 		int num_gate = 10;
-		float[] gate  = new float[]{ 2.0f ,  3.2f ,  6.0f,   6.8f   , 7.5f , 8.2f, 9.5f, 12.2f, 12.8f, 15.8f };
-		int [] type   = new int  [] {    0 ,    0 ,    2,      2   ,   2  ,  2  ,   0  ,   1  ,   0  ,   0   }; 
+		float[] gate_sk  = new float[]{ 2.0f ,  3.2f ,  6.0f,   6.8f   , 7.5f , 8.2f, 9.5f, 12.2f, 12.8f, 15.8f };
+		int [] gate_ty   = new int  [] {    0 ,    0 ,    2,      2   ,   2  ,  2  ,   0  ,   1  ,   0  ,   0   }; 
 			
-		Auto_Gate( num_gate, gate, type );
+		Auto_Gate( num_gate, gate_sk, gate_ty );
 
 		// スタート位置
 

@@ -230,11 +230,11 @@ public partial class Course : MonoBehaviour
         /*-------~~~~~~*/
         /* auto gate */
         /*-------~~~~~~*/
-        int gnum = 15;
-        float[] cx = { 0.8f,4.2f,4.5f,4.8f,6.6f,7.7f,9.5f,9.8f,10.1f,10.4f,13.2f,15.2f,15.8f,16.4f,17.9f };
-        int[] aj   = {0,    2,   2,    2,   0,   1,   2,   2,   2,    2,    1,    0,    0,    0,    2 };
+        int gate_num = 15;
+        float[] gate_sk = { 0.8f,4.2f,4.5f,4.8f,6.6f,7.7f,9.5f,9.8f,10.1f,10.4f,13.2f,15.2f,15.8f,16.4f,17.9f };
+        int[] gate_ty   = {0,    2,   2,    2,   0,   1,   2,   2,   2,    2,    1,    0,    0,    0,    2 };
 
-        Auto_Gate(gnum,cx,aj);
+        Auto_Gate(gate_num,gate_sk,gate_ty);
         /*------~~~~~~~~~~~~~*/
         /* regular position */
         /*------~~~~~~~~~~~~~*/
@@ -414,13 +414,13 @@ public partial class Course : MonoBehaviour
         float[] gx = new float[2];  // gx[0]=left envelope gx[1]=right envelope(km/h)
         Auto_Build(DEFAULT_BLD, type, gx);
 
-        // gnum must match the 13 entries in both cx and aj, and every cx value must lie within 0
-        // to PointCount.
-        int gnum = 13;
-        float[] cx = { 1.3f,1.7f,2.3f,4.1f,4.5f,4.9f,8.1f,8.5f,8.9f,12.1f,13.4f,14.5f,15.2f };
-        int[] aj   = {0,     0,   0,   2,   2,   2,   2,   2,   2,   1,    0,    0,    0 };
+        // gate_num must match the 13 entries in both gate_sk and gate_ty, and every gate_sk value must
+        // lie within 0 to PointCount.
+        int gate_num = 13;
+        float[] gate_sk = { 1.3f,1.7f,2.3f,4.1f,4.5f,4.9f,8.1f,8.5f,8.9f,12.1f,13.4f,14.5f,15.2f };
+        int[] gate_ty   = {0,     0,   0,   2,   2,   2,   2,   2,   2,   1,    0,    0,    0 };
 
-        Auto_Gate(gnum,cx,aj);
+        Auto_Gate(gate_num,gate_sk,gate_ty);
         /*------~~~~~~~~~~~~~*/
         /* regular position */
         /*------~~~~~~~~~~~~~*/
@@ -602,12 +602,12 @@ public partial class Course : MonoBehaviour
         float[] gx = new float[2];  // gx[0]=left envelope gx[1]=right envelope(km/h)
         Auto_Build(DEFAULT_BLD, type, gx);
 
-        // gnum must match the 10 entries in both cx and aj.
-        int gnum = 10;
-        float[] cx = { 4.8f,7.0f,9.4f,10.9f,12.4f,13.0f,13.6f,15.6f,16.3f,17.0f };
-        int[] aj   = {0,     1,   0,   0,    2,    2,    2,    0,    0,   0 };
+        // gate_num must match the 10 entries in both gate_sk and gate_ty.
+        int gate_num = 10;
+        float[] gate_sk = { 4.8f,7.0f,9.4f,10.9f,12.4f,13.0f,13.6f,15.6f,16.3f,17.0f };
+        int[] gate_ty   = {0,     1,   0,   0,    2,    2,    2,    0,    0,   0 };
 
-        Auto_Gate(gnum,cx,aj);
+        Auto_Gate(gate_num,gate_sk,gate_ty);
         /*------~~~~~~~~~~~~~*/
         /* regular position */
         /*------~~~~~~~~~~~~~*/
@@ -758,12 +758,12 @@ public partial class Course : MonoBehaviour
         float[] gx = new float[2];  // gx[0]=left envelope gx[1]=right envelope(km/h)
         Auto_Build(DEFAULT_BLD, type, gx);
 
-        // gnum must match the 9 entries in both cx and aj.
-        int gnum = 9;
-        float[] cx = { 1.1f,2.0f,5.7f,9.0f,12.1f,12.4f,12.8f,13.2f,13.6f    };
-        int[] aj   = {0,     0,   0,   1,   2,    2,    2,    2,    2       };
+        // gate_num must match the 9 entries in both gate_sk and gate_ty.
+        int gate_num = 9;
+        float[] gate_sk = { 1.1f,2.0f,5.7f,9.0f,12.1f,12.4f,12.8f,13.2f,13.6f    };
+        int[] gate_ty   = {0,     0,   0,   1,   2,    2,    2,    2,    2       };
 
-        Auto_Gate(gnum,cx,aj);
+        Auto_Gate(gate_num,gate_sk,gate_ty);
         /*------~~~~~~~~~~~~~*/
         /* regular position */
         /*------~~~~~~~~~~~~~*/

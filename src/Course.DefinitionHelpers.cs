@@ -12,46 +12,45 @@ public partial class Course : MonoBehaviour
     {
         // Vertices are stored relative to the primitive's own position, so moving the object does
         // not need the mesh to be rebuilt.
-        Vector3 position = prim.transform.position;
-        Vec3 v = Vec3.Set(position.x, prim.transform.position.y, prim.transform.position.z);
-        Vec3[] array = new Vec3[4];
-        Vec3[] array2 = new Vec3[4];
-        float[] array3 = new float[4];
-        float[] array4 = new float[4];
+        Vec3 OfsVec = Vec3.Set(prim.transform.position.x, prim.transform.position.y, prim.transform.position.z);
+        Vec3[] v = new Vec3[4];
+        Vec3[] vy = new Vec3[4];
+        float[] vtx = new float[4];
+        float[] vty = new float[4];
         for (int i = 0; i < 4; i++)
         {
             // A null corner keeps default zero entries; only c[3] is checked later, so c[0] to
             // c[2] must always be set.
             if (c[i] != null)
             {
-                TrackPoint rv = TrackPoint.Set(n, (!front) ? 1f : 0f, c[i].dir, 0f);
-                Vec3 point = this.GetPoint(rv);
+                TrackPoint rv = TrackPoint.Set(n, front ? 0f : 1f, c[i].dir, 0f);
+                Vec3 pos = this.GetPoint(rv);
                 Matrix3 matrix = this.GetMatrix(rv);
                 Vec3 vec = Vec3.Set(this.GetWidth(rv) + c[i].x, this.GetHeight(rv) + c[i].y, 0f);
-                point += matrix.Trans(vec);
-                array[i] = point - v;
+                pos += matrix.Trans(vec);
+                v[i] = pos - OfsVec;
                 // The normal points backward along the track for the front cap and forward for the
                 // back cap.
-                array2[i] = matrix.ColumnZ * (float)((!front) ? 1 : -1);
+                vy[i] = matrix.ColumnZ * (front ? -1f : 1f);
                 // Texture coordinates are 0.15 of the local offset, mirrored on the back cap; for
                 // example, a width plus x of 10 gives u = 1.5 on the front cap.
-                array4[i] = vec.y * MODEL_CAP_TEXTURE_SCALE * (float)((!front) ? -1 : 1);
-                array3[i] = vec.x * MODEL_CAP_TEXTURE_SCALE * (float)((!front) ? -1 : 1);
+                vty[i] = vec.y * MODEL_CAP_TEXTURE_SCALE * (front ? 1f : -1f);
+                vtx[i] = vec.x * MODEL_CAP_TEXTURE_SCALE * (front ? 1f : -1f);
             }
         }
         // The back cap uses the reverse vertex order, so both caps face outward under the same
         // culling.
         if (front)
         {
-            prim.AddVertex(array[0], array2[0], array3[0], array4[0]);
-            prim.AddVertex(array[1], array2[1], array3[1], array4[1]);
-            prim.AddVertex(array[2], array2[2], array3[2], array4[2]);
+            prim.AddVertex(v[0], vy[0], vtx[0], vty[0]);
+            prim.AddVertex(v[1], vy[1], vtx[1], vty[1]);
+            prim.AddVertex(v[2], vy[2], vtx[2], vty[2]);
         }
         else
         {
-            prim.AddVertex(array[2], array2[2], array3[2], array4[2]);
-            prim.AddVertex(array[1], array2[1], array3[1], array4[1]);
-            prim.AddVertex(array[0], array2[0], array3[0], array4[0]);
+            prim.AddVertex(v[2], vy[2], vtx[2], vty[2]);
+            prim.AddVertex(v[1], vy[1], vtx[1], vty[1]);
+            prim.AddVertex(v[0], vy[0], vtx[0], vty[0]);
         }
         if (c[3] == null)
         {
@@ -59,15 +58,15 @@ public partial class Course : MonoBehaviour
         }
         if (front)
         {
-            prim.AddVertex(array[3], array2[3], array3[3], array4[3]);
-            prim.AddVertex(array[2], array2[2], array3[2], array4[2]);
-            prim.AddVertex(array[1], array2[1], array3[1], array4[1]);
+            prim.AddVertex(v[3], vy[3], vtx[3], vty[3]);
+            prim.AddVertex(v[2], vy[2], vtx[2], vty[2]);
+            prim.AddVertex(v[1], vy[1], vtx[1], vty[1]);
         }
         else
         {
-            prim.AddVertex(array[1], array2[1], array3[1], array4[1]);
-            prim.AddVertex(array[2], array2[2], array3[2], array4[2]);
-            prim.AddVertex(array[3], array2[3], array3[3], array4[3]);
+            prim.AddVertex(v[1], vy[1], vtx[1], vty[1]);
+            prim.AddVertex(v[2], vy[2], vtx[2], vty[2]);
+            prim.AddVertex(v[3], vy[3], vtx[3], vty[3]);
         }
     }
 
@@ -78,52 +77,52 @@ public partial class Course : MonoBehaviour
     private void CreateStart()
     {
         TrackPoint rv = TrackPoint.Set(0f, 0f, 23f);
-        // n and n2 are the half-width and half-height of the board; each corner piece sits 5 units
-        // inside them, at (+-55, +-15) in board space.
-        float n = 60f;
-        float n2 = 20f;
+        // Each corner piece sits 5 units inside the board's half-width and half-height, at
+        // (+-55, +-15) in board space.
+        float halfWidth = 60f;
+        float halfHeight = 20f;
         Vec3 pointB = this.GetPointB(rv);
         Matrix3 mat = Matrix3.Multi(Matrix3.RotateX(-0.75f), this.GetMatrixB(rv));
-        this.startBoard = UnityEngine.Object.Instantiate<GameObject>(this.BoardStart);
-        this.startBoard.transform.localScale = new Vector3(0.2f * n, 1f, 0.2f * n2);
+        this.startBoard = Instantiate(this.BoardStart);
+        this.startBoard.transform.localScale = new Vector3(0.2f * halfWidth, 1f, 0.2f * halfHeight);
         this.startBoard.transform.position = new Vector3(pointB.x, pointB.y, pointB.z);
         this.startBoard.transform.rotation = Quaternion.LookRotation(new Vector3(-mat.ColumnY.x, -mat.ColumnY.y, -mat.ColumnY.z), new Vector3(-mat.ColumnZ.x, -mat.ColumnZ.y, -mat.ColumnZ.z));
         // The texture holds four stacked frames of height 0.25; setStartBoard picks one by offset.
         this.startBoard.GetComponent<Renderer>().material.mainTextureScale = new Vector2(1f, 0.25f);
         this.startBoard.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0f, 0f);
-        Vec3 vec = Vec3.Set(-1f * (n - 5f), n2 - 5f, 0f);
+        Vec3 vec = Vec3.Set(-1f * (halfWidth - 5f), halfHeight - 5f, 0f);
         vec = mat.Trans(vec) + pointB;
         Matrix3 mat2 = Matrix3.Multi(Matrix3.RotateZ(0f), mat);
-        GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.MeshStart);
-        gameObject.transform.position = new Vector3(vec.x, vec.y, vec.z);
-        gameObject.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
-        vec = Vec3.Set(n - 5f, n2 - 5f, 0f);
+        GameObject obj = Instantiate(this.MeshStart);
+        obj.transform.position = new Vector3(vec.x, vec.y, vec.z);
+        obj.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
+        vec = Vec3.Set(halfWidth - 5f, halfHeight - 5f, 0f);
         vec = mat.Trans(vec) + pointB;
         // Each corner is turned a further quarter turn (about 1.57 rad) so the same mesh fits all
         // four corners.
         mat2 = Matrix3.Multi(Matrix3.RotateZ(1.57f), mat);
-        gameObject = UnityEngine.Object.Instantiate<GameObject>(this.MeshStart);
-        gameObject.transform.position = new Vector3(vec.x, vec.y, vec.z);
-        gameObject.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
-        vec = Vec3.Set(n - 5f, -(n2 - 5f), 0f);
+        obj = Instantiate(this.MeshStart);
+        obj.transform.position = new Vector3(vec.x, vec.y, vec.z);
+        obj.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
+        vec = Vec3.Set(halfWidth - 5f, -(halfHeight - 5f), 0f);
         vec = mat.Trans(vec) + pointB;
         mat2 = Matrix3.Multi(Matrix3.RotateZ(3.14f), mat);
-        gameObject = UnityEngine.Object.Instantiate<GameObject>(this.MeshStart);
-        gameObject.transform.position = new Vector3(vec.x, vec.y, vec.z);
-        gameObject.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
-        vec = Vec3.Set(-(n - 5f), -(n2 - 5f), 0f);
+        obj = Instantiate(this.MeshStart);
+        obj.transform.position = new Vector3(vec.x, vec.y, vec.z);
+        obj.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
+        vec = Vec3.Set(-(halfWidth - 5f), -(halfHeight - 5f), 0f);
         vec = mat.Trans(vec) + pointB;
         mat2 = Matrix3.Multi(Matrix3.RotateZ(4.71f), mat);
-        gameObject = UnityEngine.Object.Instantiate<GameObject>(this.MeshStart);
-        gameObject.transform.position = new Vector3(vec.x, vec.y, vec.z);
-        gameObject.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
+        obj = Instantiate(this.MeshStart);
+        obj.transform.position = new Vector3(vec.x, vec.y, vec.z);
+        obj.transform.rotation = Quaternion.LookRotation(new Vector3(-mat2.ColumnY.x, -mat2.ColumnY.y, -mat2.ColumnY.z), new Vector3(-mat2.ColumnZ.x, -mat2.ColumnZ.y, -mat2.ColumnZ.z));
     }
 
     public void setStartBoard(int type)
     {
         // A type of 0 gives offset 0.75, the top frame, and a type of 3 gives offset 0. Types
         // outside 0 to 3 scroll past the four frames.
-        this.startBoard.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0f, 1f - 0.25f * (float)(type + 1));
+        this.startBoard.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0f, 1f - 0.25f * (type + 1));
     }
 
     /// <summary>
@@ -152,17 +151,17 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private void CalcCenter()
     {
-        Vec3 v = Vec3.Zero();
+        Vec3 sum = Vec3.Zero();
         for (int i = 0; i < this.PointCount; i++)
         {
-            v += this.point[i];
+            sum += this.point[i];
         }
-        Vec3 vec = v / (float)this.PointCount;
+        Vec3 center = sum / this.PointCount;
         // The shift uses NUM_POINT, not PointCount, so unused slots move by the same offset.
         for (int j = 0; j < Course.NUM_POINT; j++)
         {
-            this.point[j].x = this.point[j].x - vec.x;
-            this.point[j].z = this.point[j].z - vec.z;
+            this.point[j].x -= center.x;
+            this.point[j].z -= center.z;
         }
     }
 
@@ -172,14 +171,13 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private void DefineLength()
     {
-        Vec3 a = default(Vec3);
         for (int i = 0; i < Course.NUM_POINT; i++)
         {
             this.length[i] = 0f;
             for (int j = 0; j < 100; j++)
             {
-                a = this.GetPoint(TrackPoint.Set((float)i, (float)j / 100f, 0f, 0f)) - this.GetPoint(TrackPoint.Set((float)i, (float)(j + 1) / 100f, 0f, 0f));
-                this.length[i] += a.Length();
+                Vec3 chord = this.GetPoint(TrackPoint.Set(i, j / 100f, 0f, 0f)) - this.GetPoint(TrackPoint.Set(i, (j + 1) / 100f, 0f, 0f));
+                this.length[i] += chord.Length();
             }
         }
         this.lengthtotal = 0f;
@@ -211,17 +209,17 @@ public partial class Course : MonoBehaviour
             this.fall_limit[i] = 0f;
             // The modulo wraps the indices so the first and last segments take the course's other
             // end as their neighbour.
-            float num = this.height1[(i + 1) % this.PointCount] - this.height2[i];
-            float num2 = this.height2[(i - 1 + this.PointCount) % this.PointCount] - this.height1[i];
-            if (this.fall_limit[i] > num)
+            float stepNext = this.height1[(i + 1) % this.PointCount] - this.height2[i];
+            float stepPrev = this.height2[(i - 1 + this.PointCount) % this.PointCount] - this.height1[i];
+            if (this.fall_limit[i] > stepNext)
             {
-                this.fall_limit[i] = num;
+                this.fall_limit[i] = stepNext;
             }
-            if (this.fall_limit[i] > num2)
+            if (this.fall_limit[i] > stepPrev)
             {
-                this.fall_limit[i] = num2;
+                this.fall_limit[i] = stepPrev;
             }
-            this.fall_limit[i] = this.fall_limit[i] - 20f;
+            this.fall_limit[i] -= 20f;
         }
     }
 
@@ -251,29 +249,29 @@ public partial class Course : MonoBehaviour
     private void AutoCourseTexture(int pnum, int[] texnum)
     {
         Rand.Reset();
-        int num = 0;
-        int num2 = 0;
+        int tex = 0;
+        int run = 0;
         for (int i = 0; i < pnum; i++)
         {
-            if (num2 == 0)
+            if (run == 0)
             {
-                float num3 = Rand.NextFloat();
-                if (num3 < 0.2f)
+                float r = Rand.NextFloat();
+                if (r < 0.2f)
                 {
-                    num2 = 1;
+                    run = 1;
                 }
-                else if (num3 < 0.8f)
+                else if (r < 0.8f)
                 {
-                    num2 = 2;
+                    run = 2;
                 }
                 else
                 {
-                    num2 = 3;
+                    run = 3;
                 }
-                num = (num + 1) % 2;
+                tex = (tex + 1) % 2;
             }
-            texnum[i] = num;
-            num2--;
+            texnum[i] = tex;
+            run--;
         }
     }
 
@@ -439,14 +437,14 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private float CalcStartPos(float adjust = 0f)
     {
-        int num = this.PointCount - 1;
-        float num2 = DEFAULT_POS + adjust;
-        while (num2 > this.length[num])
+        int seg = this.PointCount - 1;
+        float dist = DEFAULT_POS + adjust;
+        while (dist > this.length[seg])
         {
-            num2 -= this.length[num];
-            num--;
+            dist -= this.length[seg];
+            seg--;
         }
-        return (float)num + (1f - num2 / this.length[num]);
+        return seg + (1f - dist / this.length[seg]);
     }
 
     /// <summary>
@@ -455,29 +453,29 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private float CalcRivalPos(float startpos, float adjust = 0f)
     {
-        float num = (this.lengthtotal * Rule.rivalAdvance() + adjust) * (float)this.LapCount;
-        int num2 = Mathf.FloorToInt(startpos);
-        float num3 = startpos - Mathf.Floor(startpos);
-        float num4 = 0f;
+        float lead = (this.lengthtotal * Rule.rivalAdvance() + adjust) * this.LapCount;
+        int seg = Mathf.FloorToInt(startpos);
+        float frac = startpos - Mathf.Floor(startpos);
+        float advance = 0f;
         // The lead ends within the current segment.
-        if (num < this.length[num2] * (1f - num3))
+        if (lead < this.length[seg] * (1f - frac))
         {
-            num4 += num / this.length[num2];
+            advance += lead / this.length[seg];
         }
         else
         {
-            num4 += 1f - num3;
-            num -= this.length[num2] * (1f - num3);
-            num2 = (num2 + 1) % this.PointCount;
-            while (num >= this.length[num2])
+            advance += 1f - frac;
+            lead -= this.length[seg] * (1f - frac);
+            seg = (seg + 1) % this.PointCount;
+            while (lead >= this.length[seg])
             {
-                num4 += 1f;
-                num -= this.length[num2];
-                num2 = (num2 + 1) % this.PointCount;
+                advance += 1f;
+                lead -= this.length[seg];
+                seg = (seg + 1) % this.PointCount;
             }
-            num4 += num / this.length[num2];
+            advance += lead / this.length[seg];
         }
-        return startpos + num4;
+        return startpos + advance;
     }
 
     /// <summary>
@@ -487,12 +485,12 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private int[] CalcBasisTim(int lapslow = 0, int lapfast = 0)
     {
-        int[] array = new int[3];
-        float num = ((float)(lapslow - lapfast) * (1f - Rule.machineBasis()) + (float)lapfast) * (float)this.LapCount;
-        array[0] = 10 * (int)(num * 1.01f / 10f);
-        array[1] = 10 * (int)(num * 1.025f / 10f);
-        array[2] = 10 * (int)(num * 1.04f / 10f);
-        return array;
+        int[] tim = new int[3];
+        float total = ((lapslow - lapfast) * (1f - Rule.machineBasis()) + lapfast) * this.LapCount;
+        tim[0] = 10 * (int)(total * 1.01f / 10f);
+        tim[1] = 10 * (int)(total * 1.025f / 10f);
+        tim[2] = 10 * (int)(total * 1.04f / 10f);
+        return tim;
     }
 
     public enum RoadType

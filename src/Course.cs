@@ -185,13 +185,13 @@ public partial class Course : MonoBehaviour
         MeshBuild[3] = MeshBuild2[4 * (stage_num % 2) + 3];
         // Every slot is reset, not just the ones a course writes. ScaleVector and AddVector run
         // over all NUM_POINT slots.
-        for (int b = 0; b < NUM_POINT; b++)
+        for (int i = 0; i < NUM_POINT; i++)
         {
-            point[b] = new Vec3();
+            point[i] = new Vec3();
         }
-        for (int c = 0; c < NUM_POINT; c++)
+        for (int i = 0; i < NUM_POINT; i++)
         {
-            slpot[c] = new Vec3();
+            slpot[i] = new Vec3();
         }
         effect = new Effect();
         LapCount = DEFAULT_LAP;
@@ -215,13 +215,11 @@ public partial class Course : MonoBehaviour
     /// </summary>
     private void CourseDef()
     {
-        int b = title_num;
-        switch (b)
+        switch (title_num)
         {
             case 0:
                 {
-                    int c = stage_num;
-                    switch (c)
+                    switch (stage_num)
                     {
                         case 0:
                             CourseDef21();
@@ -250,8 +248,7 @@ public partial class Course : MonoBehaviour
                 }
             case 1:
                 {
-                    int d = stage_num;
-                    switch (d)
+                    switch (stage_num)
                     {
                         case 0:
                             CourseDef11();
@@ -277,8 +274,7 @@ public partial class Course : MonoBehaviour
                 }
             case 2:
                 {
-                    int e = stage_num;
-                    switch (e)
+                    switch (stage_num)
                     {
                         case 0:
                             CourseDefR1();
@@ -805,12 +801,12 @@ public partial class Course : MonoBehaviour
         effect.Param(18, 80, Effect.JmpVec);
         // Optimize runs once, after the last pad has been added, so it sees the whole list.
         effect.Optimize(this);
-        int b = 0;
-        float[] c = new float[2];
-        // 24 buildings; b and the two-element zero array are passed unchanged.
-        Auto_Build(DEFAULT_BLD, b, c);
-        int f = 9;
-        float[] g = new float[]
+        int area_i = 0;
+        float[] area_k = new float[2];
+        // 24 buildings; area_i and the two-element zero array are passed unchanged.
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
+        int gate_num = 9;
+        float[] gate_sk = new float[]
         {
             0.7f,
             1.2f,
@@ -822,7 +818,7 @@ public partial class Course : MonoBehaviour
             8.8f,
             9.4f
         };
-        int[] h = new int[]
+        int[] gate_ty = new int[]
         {
             0,
             0,
@@ -834,9 +830,9 @@ public partial class Course : MonoBehaviour
             2,
             2
         };
-        // f must equal the length of both g and h. The gate positions in g are ascending and stay
-        // below PointCount, and h holds one value from 0 to 2 per gate.
-        Auto_Gate(f, g, h);
+        // gate_num must equal the length of both gate_sk and gate_ty. The gate positions in gate_sk
+        // are ascending and stay below PointCount, and gate_ty holds one value from 0 to 2 per gate.
+        Auto_Gate(gate_num, gate_sk, gate_ty);
         // start_pos must be set before CalcRivalPos, which takes it as input.
         start_pos = CalcStartPos(-100f);
         rival_top = CalcRivalPos(start_pos, 0f);
@@ -953,11 +949,11 @@ public partial class Course : MonoBehaviour
         effect.Build(15.5f, 0.7f, Effect.Position.Center, Effect.State.Level2);
         effect.Param(18, 80, Effect.JmpVec);
         effect.Optimize(this);
-        int b = 0;
-        float[] c = new float[2];
-        Auto_Build(DEFAULT_BLD, b, c);
-        int f = 7;
-        float[] g = new float[]
+        int area_i = 0;
+        float[] area_k = new float[2];
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
+        int gate_num = 7;
+        float[] gate_sk = new float[]
         {
             2.1f,
             5.6f,
@@ -967,7 +963,7 @@ public partial class Course : MonoBehaviour
             13.3f,
             13.8f
         };
-        int[] h = new int[]
+        int[] gate_ty = new int[]
         {
             0,
             0,
@@ -977,7 +973,7 @@ public partial class Course : MonoBehaviour
             0,
             0
         };
-        Auto_Gate(f, g, h);
+        Auto_Gate(gate_num, gate_sk, gate_ty);
         start_pos = CalcStartPos(-50f);
         rival_top = CalcRivalPos(start_pos, 0f);
         basis_tim = CalcBasisTim(4532, 3870);
@@ -1112,12 +1108,12 @@ public partial class Course : MonoBehaviour
         effect.Build(17.5f, 0.5f, Effect.Position.Center, Effect.State.Level1);
         effect.Param(18, 80, Effect.SpdVec);
         effect.Optimize(this);
-        int b = 0;
-        float[] c = new float[2];
-        Auto_Build(DEFAULT_BLD, b, c);
-        // Ten gates; g and h must both keep exactly ten entries.
-        int f = 10;
-        float[] g = new float[]
+        int area_i = 0;
+        float[] area_k = new float[2];
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
+        // Ten gates; gate_sk and gate_ty must both keep exactly ten entries.
+        int gate_num = 10;
+        float[] gate_sk = new float[]
         {
             4.2f,
             6.4f,
@@ -1130,7 +1126,7 @@ public partial class Course : MonoBehaviour
             15.8f,
             17.4f
         };
-        int[] h = new int[]
+        int[] gate_ty = new int[]
         {
             0,
             0,
@@ -1143,7 +1139,7 @@ public partial class Course : MonoBehaviour
             0,
             0
         };
-        Auto_Gate(f, g, h);
+        Auto_Gate(gate_num, gate_sk, gate_ty);
         start_pos = CalcStartPos(-50f);
         rival_top = CalcRivalPos(start_pos, 0f);
         basis_tim = CalcBasisTim(5624, 4748);

@@ -24,11 +24,11 @@ public class Flare1 : MonoBehaviour
         base.transform.rotation = Flare1.camobj.transform.rotation;
         // Below a dot product of 0.95 the flare is hidden. Above it the scale rises with the
         // square of (dot-0.95)/0.05, so a dot of 0.975 gives a scale of 1.5 by 1.
-        float num = Vector3.Dot(this.machine.transform.up, Flare1.camobj.transform.forward);
-        if (num > 0.95f)
+        float dot = Vector3.Dot(this.machine.transform.up, Flare1.camobj.transform.forward);
+        if (dot > 0.95f)
         {
-            num = (num - 0.95f) / 0.05f;
-            base.transform.localScale = new Vector3(6f * num * num, 4f * num * num, 1f);
+            dot = (dot - 0.95f) / 0.05f;
+            base.transform.localScale = new Vector3(6f * dot * dot, 4f * dot * dot, 1f);
         }
         else
         {

@@ -24,11 +24,11 @@ public class Flare2 : MonoBehaviour
         base.transform.rotation = Flare2.camobj.transform.rotation;
         // The threshold is a dot product of 0.97; a dot of 0.985 gives a width of 1.875 and a
         // height of 0.48.
-        float num = Vector3.Dot(this.machine.transform.up, Flare2.camobj.transform.forward);
-        if (num > 0.97f)
+        float dot = Vector3.Dot(this.machine.transform.up, Flare2.camobj.transform.forward);
+        if (dot > 0.97f)
         {
-            num = (num - 0.97f) / 0.03f;
-            base.transform.localScale = new Vector3(7.5f * num * num, 0.36f + 0.24f * num, 1f);
+            dot = (dot - 0.97f) / 0.03f;
+            base.transform.localScale = new Vector3(7.5f * dot * dot, 0.36f + 0.24f * dot, 1f);
         }
         else
         {
