@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class Course : MonoBehaviour
 {
-    // Methods
     private void CourseDef233()
     {
         // The point, angle, type and land tables are filled for indices 0 to PointCount + 1. The
@@ -163,7 +162,6 @@ public partial class Course : MonoBehaviour
         this.rival_top = CalcRivalPos(this.start_pos, 0f);
         // In all three courses the first of the two values passed here is the larger one.
         this.basis_tim = CalcBasisTim(4845, 4067);
-        return;
     }
 
     private void CourseDef234()
@@ -315,7 +313,6 @@ public partial class Course : MonoBehaviour
         this.start_pos = CalcStartPos(0f);
         this.rival_top = CalcRivalPos(this.start_pos, 0f);
         this.basis_tim = CalcBasisTim(4775, 4136);
-        return;
     }
 
     private void CourseDef235()
@@ -482,6 +479,5 @@ public partial class Course : MonoBehaviour
         this.start_pos = CalcStartPos(-100f);
         this.rival_top = CalcRivalPos(this.start_pos, 0f);
         this.basis_tim = CalcBasisTim(7608, 6423);
-        return;
     }
 }

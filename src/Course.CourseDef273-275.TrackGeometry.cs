@@ -706,7 +706,7 @@ public partial class Course : MonoBehaviour {
 			// Picks one of the first four MeshBuild entries, so MeshBuild must hold at least four
 			// prefabs.
 			i = Rand.NextInt() % 4;
-			GameObject obj = (GameObject)Instantiate(MeshBuild[i]);
+			GameObject obj = Instantiate(MeshBuild[i]);
 			obj.transform.position = new Vector3(pos.x, pos.y, pos.z);
 			// Faces the model along -Y of a Y rotation by a random angle in [0, 6.28), giving it a
 			// random heading about the vertical axis.

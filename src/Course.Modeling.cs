@@ -116,7 +116,7 @@ public partial class Course : MonoBehaviour
 			{
 				continue;
 			}
-			Primitive p = (Primitive)Instantiate(Prim, Vector3.zero, Quaternion.identity);
+			Primitive p = Instantiate(Prim, Vector3.zero, Quaternion.identity);
 			p.Clear();
 			Vec3 OfsVec = GetPoint( TrackPoint.Set( s, 0.5f, 0f, 0f ) );
 			p.transform.position = new Vector3( OfsVec.x, OfsVec.y, OfsVec.z );
@@ -202,23 +202,23 @@ public partial class Course : MonoBehaviour
 				// Box sizes are doubled for the scale; Z stays 1 for the flat board.
 				GameObject obj = Instantiate( BoardEffectBox );
 				obj.transform.localScale = new Vector3(
-					2.0f * (float)effect.BoxSizes[i].x,
-					2.0f * (float)effect.BoxSizes[i].y,
+					2.0f * effect.BoxSizes[i].x,
+					2.0f * effect.BoxSizes[i].y,
 					1.0f );
 				obj.transform.position = new Vector3(
-					(float)effect.vec[i].x,
-					(float)effect.vec[i].y,
-					(float)effect.vec[i].z );
+					effect.vec[i].x,
+					effect.vec[i].y,
+					effect.vec[i].z );
 				// unity use: y and z
 				obj.transform.rotation = Quaternion.LookRotation(
 					new Vector3(
-						(float)effect.Orientations[i].ColumnZ.x,
-						(float)effect.Orientations[i].ColumnZ.y,
-						(float)effect.Orientations[i].ColumnZ.z ),
+						effect.Orientations[i].ColumnZ.x,
+						effect.Orientations[i].ColumnZ.y,
+						effect.Orientations[i].ColumnZ.z ),
 					new Vector3(
-						(float)effect.Orientations[i].ColumnY.x,
-						(float)effect.Orientations[i].ColumnY.y,
-						(float)effect.Orientations[i].ColumnY.z )
+						effect.Orientations[i].ColumnY.x,
+						effect.Orientations[i].ColumnY.y,
+						effect.Orientations[i].ColumnY.z )
 				);
 			}
 		}
@@ -241,19 +241,19 @@ public partial class Course : MonoBehaviour
 				}
 				GameObject obj = Instantiate( MeshEffectInfo[tp] );
 				obj.transform.position = new Vector3(
-					(float)effect.vec[i].x,
-					(float)effect.vec[i].y,
-					(float)effect.vec[i].z );
+					effect.vec[i].x,
+					effect.vec[i].y,
+					effect.vec[i].z );
 				// unity use: y and z
 				obj.transform.rotation = Quaternion.LookRotation(
 					new Vector3(
-						(float)effect.Orientations[i].ColumnZ.x,
-						(float)effect.Orientations[i].ColumnZ.y,
-						(float)effect.Orientations[i].ColumnZ.z ),
+						effect.Orientations[i].ColumnZ.x,
+						effect.Orientations[i].ColumnZ.y,
+						effect.Orientations[i].ColumnZ.z ),
 					new Vector3(
-						(float)effect.Orientations[i].ColumnY.x,
-						(float)effect.Orientations[i].ColumnY.y,
-						(float)effect.Orientations[i].ColumnY.z )
+						effect.Orientations[i].ColumnY.x,
+						effect.Orientations[i].ColumnY.y,
+						effect.Orientations[i].ColumnY.z )
 				);
 				obj.GetComponent<Renderer>().sortingLayerName = "additive";
 			}
@@ -276,95 +276,95 @@ public partial class Course : MonoBehaviour
 				}
 				// 下 左、右に90度回転
 				Vec3 pp = Vec3.Set(
-					-(float)effect.BoxSizes[i].x,
-					(float)effect.BoxSizes[i].y,
+					-effect.BoxSizes[i].x,
+					effect.BoxSizes[i].y,
 					0 );
 				pp = effect.Orientations[i].Trans( pp ) + effect.vec[i];
 				Matrix3 mm = Matrix3.Multi( Matrix3.RotateZ( 0.0f ), effect.Orientations[i] );
 				GameObject obj = Instantiate( MeshEffectBox[tp] );
 				obj.transform.position = new Vector3(
-					(float)pp.x,
-					(float)pp.y,
-					(float)pp.z );
+					pp.x,
+					pp.y,
+					pp.z );
 				// unity use: y and z
 				obj.transform.rotation = Quaternion.LookRotation(
 					-new Vector3(
-						(float)mm.ColumnY.x,
-						(float)mm.ColumnY.y,
-						(float)mm.ColumnY.z ),
+						mm.ColumnY.x,
+						mm.ColumnY.y,
+						mm.ColumnY.z ),
 					-new Vector3(
-						(float)mm.ColumnZ.x,
-						(float)mm.ColumnZ.y,
-						(float)mm.ColumnZ.z )
+						mm.ColumnZ.x,
+						mm.ColumnZ.y,
+						mm.ColumnZ.z )
 				);
 				// 右壁
 				pp = Vec3.Set(
-					(float)effect.BoxSizes[i].x,
-					(float)effect.BoxSizes[i].y,
+					effect.BoxSizes[i].x,
+					effect.BoxSizes[i].y,
 					0 );
 				pp = effect.Orientations[i].Trans( pp ) + effect.vec[i];
 				mm = Matrix3.Multi( Matrix3.RotateZ( 1.57f ), effect.Orientations[i] );
 				obj = Instantiate( MeshEffectBox[tp] );
 				obj.transform.position = new Vector3(
-					(float)pp.x,
-					(float)pp.y,
-					(float)pp.z );
+					pp.x,
+					pp.y,
+					pp.z );
 				// unity use: y and z
 				obj.transform.rotation = Quaternion.LookRotation(
 					-new Vector3(
-						(float)mm.ColumnY.x,
-						(float)mm.ColumnY.y,
-						(float)mm.ColumnY.z ),
+						mm.ColumnY.x,
+						mm.ColumnY.y,
+						mm.ColumnY.z ),
 					-new Vector3(
-						(float)mm.ColumnZ.x,
-						(float)mm.ColumnZ.y,
-						(float)mm.ColumnZ.z )
+						mm.ColumnZ.x,
+						mm.ColumnZ.y,
+						mm.ColumnZ.z )
 				);
 				// 上壁
 				pp = Vec3.Set(
-					(float)effect.BoxSizes[i].x,
-					-(float)effect.BoxSizes[i].y,
+					effect.BoxSizes[i].x,
+					-effect.BoxSizes[i].y,
 					0 );
 				pp = effect.Orientations[i].Trans( pp ) + effect.vec[i];
 				mm = Matrix3.Multi( Matrix3.RotateZ( 3.14f ), effect.Orientations[i] );
 				obj = Instantiate( MeshEffectBox[tp] );
 				obj.transform.position = new Vector3(
-					(float)pp.x,
-					(float)pp.y,
-					(float)pp.z );
+					pp.x,
+					pp.y,
+					pp.z );
 				// unity use: y and z
 				obj.transform.rotation = Quaternion.LookRotation(
 					-new Vector3(
-						(float)mm.ColumnY.x,
-						(float)mm.ColumnY.y,
-						(float)mm.ColumnY.z ),
+						mm.ColumnY.x,
+						mm.ColumnY.y,
+						mm.ColumnY.z ),
 					-new Vector3(
-						(float)mm.ColumnZ.x,
-						(float)mm.ColumnZ.y,
-						(float)mm.ColumnZ.z )
+						mm.ColumnZ.x,
+						mm.ColumnZ.y,
+						mm.ColumnZ.z )
 				);
 				// 左壁
 				pp = Vec3.Set(
-					-(float)effect.BoxSizes[i].x,
-					-(float)effect.BoxSizes[i].y,
+					-effect.BoxSizes[i].x,
+					-effect.BoxSizes[i].y,
 					0 );
 				pp = effect.Orientations[i].Trans( pp ) + effect.vec[i];
 				mm = Matrix3.Multi( Matrix3.RotateZ( 4.71f ), effect.Orientations[i] );
 				obj = Instantiate( MeshEffectBox[tp] );
 				obj.transform.position = new Vector3(
-					(float)pp.x,
-					(float)pp.y,
-					(float)pp.z );
+					pp.x,
+					pp.y,
+					pp.z );
 				// unity use: y and z
 				obj.transform.rotation = Quaternion.LookRotation(
 					-new Vector3(
-						(float)mm.ColumnY.x,
-						(float)mm.ColumnY.y,
-						(float)mm.ColumnY.z ),
+						mm.ColumnY.x,
+						mm.ColumnY.y,
+						mm.ColumnY.z ),
 					-new Vector3(
-						(float)mm.ColumnZ.x,
-						(float)mm.ColumnZ.y,
-						(float)mm.ColumnZ.z )
+						mm.ColumnZ.x,
+						mm.ColumnZ.y,
+						mm.ColumnZ.z )
 				);
 			}
 		}
@@ -453,19 +453,19 @@ public partial class Course : MonoBehaviour
 			}
 			Gate pGate = Instantiate( MeshGate[gatet[i]] );
 			pGate.transform.position = new Vector3(
-				(float)pPoint.x,
-				(float)pPoint.y,
-				(float)pPoint.z );
+				pPoint.x,
+				pPoint.y,
+				pPoint.z );
 			// rotation: use y and z
 			pGate.transform.rotation = Quaternion.LookRotation(
 					new Vector3(
-					(float)pMatrix.ColumnY.x,
-					(float)pMatrix.ColumnY.y,
-					(float)pMatrix.ColumnY.z ),
+					pMatrix.ColumnY.x,
+					pMatrix.ColumnY.y,
+					pMatrix.ColumnY.z ),
 					new Vector3(
-					-(float)pMatrix.ColumnZ.x,
-					-(float)pMatrix.ColumnZ.y,
-					-(float)pMatrix.ColumnZ.z ) );
+					-pMatrix.ColumnZ.x,
+					-pMatrix.ColumnZ.y,
+					-pMatrix.ColumnZ.z ) );
 			pGate.SetRotate( rotate );
 		}
 	}
@@ -522,7 +522,7 @@ public partial class Course : MonoBehaviour
 			// segment.
 			rr = 1.2f*length[s]/sa.Length();			// 道路の幅で道路の長さを割る
 			rr = Mathf.Floor( rr );
-			Primitive p = (Primitive)Instantiate( Prim, Vector3.zero, Quaternion.identity);
+			Primitive p = Instantiate( Prim, Vector3.zero, Quaternion.identity);
 			p.Clear();
 			Vec3 OfsVec = GetPoint( TrackPoint.Set( s, 0.5f, 0f, 0f ) );
 			p.transform.position = new Vector3( OfsVec.x, OfsVec.y, OfsVec.z );
@@ -741,7 +741,7 @@ public partial class Course : MonoBehaviour
 		fw = 0.6f*length[i]/sa.Length();
 		fw = Mathf.Floor( fw );
 		// Each call makes its own Primitive, so every strip is a separate mesh object.
-		Primitive p = (Primitive)Instantiate( Prim, Vector3.zero, Quaternion.identity);
+		Primitive p = Instantiate( Prim, Vector3.zero, Quaternion.identity);
 		p.Clear();
 		Vec3 OfsVec = GetPoint( TrackPoint.Set( i, 0.5f, 0f, 0f ) );
 		p.transform.position = new Vector3( OfsVec.x, OfsVec.y, OfsVec.z );
@@ -828,7 +828,7 @@ public partial class Course : MonoBehaviour
 		{
 			if( type[s] == RoadType.R_NONE )
 				continue;
-			Primitive p = (Primitive)Instantiate( Prim, Vector3.zero, Quaternion.identity);
+			Primitive p = Instantiate( Prim, Vector3.zero, Quaternion.identity);
 			p.Clear();
 			Vec3 OfsVec = GetPoint( TrackPoint.Set( s, 0.5f, 0f, 0f ) );
 			p.transform.position = new Vector3( OfsVec.x, OfsVec.y, OfsVec.z );

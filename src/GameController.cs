@@ -20,7 +20,7 @@ public class GameController : Process {
 		Matrix3 mat = course.GetMatrixB(rv);
 		Vector3 forward = new Vector3(mat.ColumnZ.x, mat.ColumnZ.y, mat.ColumnZ.z);
 		Vector3 up = new Vector3(mat.ColumnY.x, mat.ColumnY.y, mat.ColumnY.z);
-		GameObject machine = (GameObject)Instantiate(MeshMachine[State.MachineNum]);
+		GameObject machine = Instantiate(MeshMachine[State.MachineNum]);
 		machine.transform.position = new Vector3(pos.x, pos.y, pos.z);
 		machine.transform.rotation = Quaternion.LookRotation(forward, up);
 		machine.transform.rotation *= Quaternion.AngleAxis(90f, Vector3.right);

@@ -16,8 +16,7 @@ public class LogoController : Process {
 		QualitySettings.vSyncCount = 0;
 		QualitySettings.antiAliasing = 0;
 
-		Resolution res = Screen.currentResolution;
-		State.ScreenWidth = res.width;
+		State.ScreenWidth = Screen.currentResolution.width;
 		// Sizes come from the desktop resolution, so 75 on 1920x1080 gives 1440x810.
 		State.ScreenHeight = Screen.currentResolution.height;
 		//セーブファイルを読み込む

@@ -62,15 +62,15 @@ public class MenuController : Process {
 		// MeshMachineShadow need at least that many entries. It also must not exceed the 10 slots
 		// in machine.
 		for(int i=0;i<Param.machine_accel.Length;i++) {
-			machine[i] = (GameObject)Instantiate(MeshMachine[i]);
-			GameObject sha = (GameObject)Instantiate(MeshMachineShadow[i]);
+			machine[i] = Instantiate(MeshMachine[i]);
+			GameObject sha = Instantiate(MeshMachineShadow[i]);
 			sha.transform.parent = machine[i].transform;
 			sha.transform.localPosition = new Vector3(0, 0, -0.05f);
 		}
 		
 		for(int i=0;i<7;i++) {
-			stage[i] = (GameObject)Instantiate(MeshStage[i]);
-			GameObject sha = (GameObject)Instantiate(MeshStageShadow);
+			stage[i] = Instantiate(MeshStage[i]);
+			GameObject sha = Instantiate(MeshStageShadow);
 			sha.transform.parent = stage[i].transform;
 			sha.transform.localPosition = new Vector3(0, 0, 0.15f);
 		}
@@ -110,12 +110,10 @@ public class MenuController : Process {
 		color_main = new Color(1f - ((1f-color_main.r)*1.25f), 1f - ((1f-color_main.g)*1.25f), 1f - ((1f-color_main.b)*1.25f));
 		color_back = new Color(color_back.r*0.75f, color_back.g*0.75f, color_back.b*0.75f);
 		
-		Camera cam = cameraInst.GetComponent<Camera>();
-		
 		lightInst.color = color_main;
-		cam.backgroundColor = color_back;
-		cam.nearClipPlane = 0.5f;
-		cam.farClipPlane = 100f;
+		cameraInst.backgroundColor = color_back;
+		cameraInst.nearClipPlane = 0.5f;
+		cameraInst.farClipPlane = 100f;
 		
 		RenderSettings.fog = true;
 		RenderSettings.fogStartDistance = 2;

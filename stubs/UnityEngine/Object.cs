@@ -9,12 +9,10 @@ namespace UnityEngine
     {
         public virtual string name { get; set; }
 
-        public static Object Instantiate(Object original) => Clone(original);
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            Object clone = Clone(original);
-            Transform t = clone is GameObject go ? go.transform : ((Component)clone).transform;
+            T clone = Instantiate(original);
+            Transform t = clone is GameObject go ? go.transform : (clone as Component).transform;
             t.position = position;
             t.rotation = rotation;
             return clone;
