@@ -211,11 +211,11 @@ public partial class Course : MonoBehaviour
         effect.Build(16.95f, 1.0f, Effect.Position.Center, Effect.State.Level2);
         effect.Param(18, 80, Effect.JmpVec);	    // [403,454(1120kmph)]
 
-        // This special effector takes a TrackPoint and a world position instead of a track
-        // position and lane.
-        TrackPoint player_angle = TrackPoint.Set(17, 0.15f, 0.0f, 15);
-        Vec3 player_pos  = Vec3.Set(20,15,2);
-        effect.Build(player_angle, player_pos, Effect.State.Spec);
+        // This special effector takes a TrackPoint and a box size instead of a track position
+        // and lane.
+        TrackPoint spec_point = TrackPoint.Set(17, 0.15f, 0.0f, 15);
+        Vec3 spec_size  = Vec3.Set(20,15,2);
+        effect.Build(spec_point, spec_size, Effect.State.Spec);
         effect.Param(170, 170, TrackPoint.Set(17.9f, 0.0f, 20), 0.4f);
         // Optimize runs once, after the last Build/Param pair. Anything built after this call is
         // not included.
@@ -223,10 +223,10 @@ public partial class Course : MonoBehaviour
         /*-------~~~~~~~*/
         /* auto build */
         /*-------~~~~~~~*/
-        int type = 0;                       // normal:0 or airplane:1
+        int area_i = 0;
         // Both entries start at zero, as a new float array does.
-        float[] gx = new float[2];          // gx[0]=left envelope gx[1]=right envelope(km/h)
-        Auto_Build(DEFAULT_BLD, type, gx);
+        float[] area_k = new float[2];
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
         /*-------~~~~~~*/
         /* auto gate */
         /*-------~~~~~~*/
@@ -410,9 +410,9 @@ public partial class Course : MonoBehaviour
         /*-------~~~~~~~*/
         /* auto build */
         /*-------~~~~~~~*/
-        int type = 0;               // normal:0 or airplane:1
-        float[] gx = new float[2];  // gx[0]=left envelope gx[1]=right envelope(km/h)
-        Auto_Build(DEFAULT_BLD, type, gx);
+        int area_i = 0;
+        float[] area_k = new float[2];
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // gate_num must match the 13 entries in both gate_sk and gate_ty, and every gate_sk value must
         // lie within 0 to PointCount.
@@ -598,9 +598,9 @@ public partial class Course : MonoBehaviour
         /*-------~~~~~~~*/
         /* auto build */
         /*-------~~~~~~~*/
-        int type = 0;               // normal:0 or airplane:1
-        float[] gx = new float[2];  // gx[0]=left envelope gx[1]=right envelope(km/h)
-        Auto_Build(DEFAULT_BLD, type, gx);
+        int area_i = 0;
+        float[] area_k = new float[2];
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // gate_num must match the 10 entries in both gate_sk and gate_ty.
         int gate_num = 10;
@@ -754,9 +754,9 @@ public partial class Course : MonoBehaviour
         /*-------~~~~~~~*/
         /* auto build */
         /*-------~~~~~~~*/
-        int type = 0;               // normal:0 or airplane:1
-        float[] gx = new float[2];  // gx[0]=left envelope gx[1]=right envelope(km/h)
-        Auto_Build(DEFAULT_BLD, type, gx);
+        int area_i = 0;
+        float[] area_k = new float[2];
+        Auto_Build(DEFAULT_BLD, area_i, area_k);
 
         // gate_num must match the 9 entries in both gate_sk and gate_ty.
         int gate_num = 9;

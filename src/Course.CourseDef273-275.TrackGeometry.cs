@@ -636,7 +636,7 @@ public partial class Course : MonoBehaviour {
 	{
 		int		i,j;
 		float	x_p, width;
-		float	height;
+		float	angle;
 
 		TrackPoint	rv;
 		Vec3	pos;
@@ -661,8 +661,8 @@ public partial class Course : MonoBehaviour {
 			else				{ rv = TrackPoint.Set(x_p, -width, 0); }
 			pos		= GetPointG(rv);
 			pos.y	= 0;
-			height	= 6.28f*Rand.NextFloat();
-			mat		= Matrix3.RotateY(height);
+			angle	= 6.28f*Rand.NextFloat();
+			mat		= Matrix3.RotateY(angle);
 
 			// areak holds areai pairs of track positions (start, end); a spot strictly inside any
 			// pair is skipped. With area_i = 0 no range is checked.

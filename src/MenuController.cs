@@ -362,12 +362,12 @@ public class MenuController : Process {
 			
 			if (Ui.Btn (0.85f, 0.4f, 0.15f, 0.3f, 0.4f, ">>")) {
 				mSoundPlayer.PlayRewind(sSelect);
-				// Adding 9 instead of subtracting 1 keeps the index from going negative before the
-				// modulo, so 0 wraps to 9.
 				machinenum = (machinenum+1) %10;
 			}
 			if (Ui.Btn (0.0f , 0.4f, 0.15f, 0.3f, 0.4f, "<<")) {
 				mSoundPlayer.PlayRewind(sSelect);
+				// Adding 9 instead of subtracting 1 keeps the index from going negative before the
+				// modulo, so 0 wraps to 9.
 				machinenum = (machinenum+9) %10;
 			}
 			if(Ui.Btn (0.8f, 0.9f, 0.2f, 0.1f, "BACK")) {
