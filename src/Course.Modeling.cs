@@ -480,14 +480,14 @@ public partial class Course : MonoBehaviour
 				// Gap segments get divs[s] marker pairs, one at 2 and one at -2 in the second
 				// TrackPoint value, with the last value alternating 0 and 25; divs 4 puts them at
 				// 0, 0.25, 0.5 and 0.75 along the segment.
-				for( int i=0; i<(int)divs[s]*1; i++ )
+				for( int i=0; i<(int)divs[s]; i++ )
 				{
-					TrackPoint pRv = TrackPoint.Set( s+(i/(divs[s]*1f)), 2.0f, 0f+25f*(i%2) );
+					TrackPoint pRv = TrackPoint.Set( s+(i/divs[s]), 2.0f, 25f*(i%2) );
 					Vec3 pPoint = GetPointB( pRv );
 					Guide pGuide = Instantiate( BoardGuide );
 					pGuide.transform.position = new Vector3( pPoint.x, pPoint.y, pPoint.z );
 					pGuide.transform.rotation = Quaternion.identity;
-					pRv = TrackPoint.Set( s+(i/(divs[s]*1f)), -2.0f, 0f+25f*(i%2) );
+					pRv = TrackPoint.Set( s+(i/divs[s]), -2.0f, 25f*(i%2) );
 					pPoint = GetPointB( pRv );
 					pGuide = Instantiate( BoardGuide );
 					pGuide.transform.position = new Vector3( pPoint.x, pPoint.y, pPoint.z );

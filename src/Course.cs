@@ -284,11 +284,10 @@ public partial class Course : MonoBehaviour
                             return;
                         case 2:
                             CourseDefR3();
-                            break;
+                            return;
                         default:
                             return;
                     }
-                    break;
                 }
             default:
                 return;
